@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[AddComponentMenu("Effects/SetRenderQueue")]
+[RequireComponent(typeof(Renderer))]
+public class SetRenderQueue : MonoBehaviour
+{
+	public int[] queues;
+	public int queue = 1;
+	protected void Start()
+	{
+		if (!GetComponent<Renderer>() || !GetComponent<Renderer>().sharedMaterial || queues == null)
+			return;
+		// sharedMaterial is shared, so every renderer using it changes too. If queues is not
+		// empty, queues[0] then overrides this.
+		GetComponent<Renderer>().sharedMaterial.renderQueue = queue;		
+		for (int i = 0; i < queues.Length && i < GetComponent<Renderer>().sharedMaterials.Length; ++i)
+			GetComponent<Renderer>().sharedMaterials[i].renderQueue = queues[i];
+	}
+}
