@@ -1249,7 +1249,7 @@ public class mainMenu1 : MonoBehaviour {
     IEnumerator bekle()
     {
         yield return new WaitForEndOfFrame();
-        Camera.main.GetComponent<bl_CameraOrbitx>().FadeAlpha = 1;
+        Camera.main.GetComponent<bl_CameraOrbit>().FadeAlpha = 1;
         nokta = GameObject.Find("tireCollider");
         nokta1 = GameObject.Find("tireCollider1");
         nokta2 = GameObject.Find("tireCollider2");

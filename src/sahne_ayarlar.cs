@@ -2306,7 +2306,7 @@ public class sahne_ayarlar : MonoBehaviour
         devamm = true;
         hava = true;
         Time.timeScale = 1f;
-        GetComponent<odul_goster>().emre = 1;
+        GetComponent<odul_goster>().brivalix = 1;
         HZIncentivizedAd.Show();
     }
     public void paraaa()

@@ -1,0 +1,34 @@
+// The example: starts the game at the main menu as the host would, then reads typed commands from standard input.
+// Each line is sent as a message to the component whose button would call it ("Kariyer", "level_yukleme 3",
+// "bolum_sonu.restart"); "wait S" runs S seconds of frames; "quit" ends. After each line it prints what the player sees.
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public static class Program
+{
+    public static void Main()
+    {
+        Debug.Quiet = true;
+        Host.Start();
+        SceneManager.LoadScene(0);
+        Engine.RunFrames(10);
+        Console.WriteLine(Host.Report());
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line == "" ) continue;
+            if (line == "quit") break;
+            try
+            {
+                if (line.StartsWith("wait ")) Engine.RunSeconds(float.Parse(line.Substring(5), System.Globalization.CultureInfo.InvariantCulture));
+                else if (!Host.Send(line)) Console.WriteLine("unknown command: " + line);
+                Engine.RunFrames(10);
+            }
+            catch (Exception e) { Console.WriteLine("error: " + (e.InnerException ?? e).Message); }
+            Console.WriteLine("> " + line);
+            Console.WriteLine(Host.Report());
+        }
+    }
+}

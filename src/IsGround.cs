@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class IsGround : MonoBehaviour
+{
+    public bool Ground;
+
+    void OnCollisionStay(Collision collision)
+    {
+        Ground = true;
+    }
+    void OnCollisionExit(Collision collision)
+    {
+        Ground = false;
+    }
+}
