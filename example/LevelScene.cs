@@ -5,5 +5,6 @@ public static class LevelScene
 {
     public static void Build()
     {
+        LevelProps.Build();
     }
 }

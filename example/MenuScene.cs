@@ -50,6 +50,10 @@ public static class MenuScene
             truck.SetActive(false);
         }
         m.speed = 1500;
+        MenuGarage.Build(m, canvas);
+        MenuSettings.Build(m, canvas);
+        MenuShop.Build(m, canvas);
+        MenuMulti.Build(m, canvas);
         Host.Fill(m, canvas);
         foreach (var p in new[] { m.first_panel, m.Garaj, m.DevamEt, m.DevamEt2, m.DevamEt3, m.DevamEt4, m.DevamEt5, m.Kariyerr, m.hediye_panel, m.hediye_panel_araba, m.BuyIt, m.panel_uyari })
         {
