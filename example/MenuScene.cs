@@ -10,10 +10,10 @@ public static class MenuScene
 
     public static void Build()
     {
-        var cam = Host.Obj("Main Camera", null, typeof(Camera), typeof(AudioListener), typeof(bl_CameraOrbit));
+        var cam = Host.Obj("Main Camera", null, typeof(Camera), typeof(AudioListener), typeof(bl_CameraOrbit), typeof(AudioSource));
         cam.tag = "MainCamera";
         for (int i = 0; i < 4; i++) Host.Obj(i == 0 ? "tireCollider" : "tireCollider" + i);
-        Host.Obj("silinmicek").tag = "silinmicek";
+        TruckRig.Build();
         foreach (var path in new[] { "Titreyenler/you", "Titreyenler/Button", "Titreyenler/you (1)", "UstMenu/Image (1)", "UstMenu/Image (1)", "UstMenu/GeriButton", "UstMenu/1", "UstMenu/Image", "Testler/TEST1", "Testler/TEST2", "Testler/TEST3", "Testler/TEST4", "vide", "SatınAl" })
             Host.Path(path);
 
@@ -22,7 +22,7 @@ public static class MenuScene
         Menu = m;
         m.kontrol_obje = Host.Children(Host.Obj("kontrol_obje", canvas).transform, 3);
         m.dil_buton = Host.Obj("dil_buton", canvas, typeof(Image));
-        m.dil = new[] { new Sprite { name = "Turkce" }, new Sprite { name = "English" } };
+        m.dil = new[] { new Sprite { name = "English" }, new Sprite { name = "Turkce" } };
         m.face = Host.Children(Host.Obj("face", canvas).transform, 4);
         m.twit = Host.Children(Host.Obj("twit", canvas).transform, 4);
         m.youtube = Host.Children(Host.Obj("youtube", canvas).transform, 4);
@@ -50,6 +50,7 @@ public static class MenuScene
             truck.SetActive(false);
         }
         m.speed = 1500;
+        m.DevamEt2 = Host.Children(Host.Obj("DevamEt2", canvas).transform, 10, typeof(Text)).gameObject;
         MenuGarage.Build(m, canvas);
         MenuSettings.Build(m, canvas);
         MenuShop.Build(m, canvas);

@@ -23,6 +23,7 @@ public static class Program
             try
             {
                 if (line.StartsWith("wait ")) Engine.RunSeconds(float.Parse(line.Substring(5), System.Globalization.CultureInfo.InvariantCulture));
+                else if (line.StartsWith("touch ")) { var a = line.Split(' '); GameObject.Find(a[1]).SendMessage(a.Length > 3 ? a[3] : "OnTriggerEnter", GameObject.Find(a[2]).GetComponent<Collider>()); }
                 else if (!Host.Send(line)) Console.WriteLine("unknown command: " + line);
                 Engine.RunFrames(10);
             }

@@ -322,7 +322,6 @@ public class sticker : MonoBehaviour
                     oyun_araclar[b].transform.GetChild(0).GetChild(2).GetChild(i).gameObject.SetActive(true);
                     buy_panel.SetActive(false);
                     deg = i;
-                    b = deg;
                 }
             }
         }

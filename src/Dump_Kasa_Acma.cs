@@ -19,7 +19,7 @@ public class Dump_Kasa_Acma : MonoBehaviour {
         if (transform.localEulerAngles.x < 1)
         {
             transform.localEulerAngles = new Vector3(1, transform.localEulerAngles.y, transform.localEulerAngles.z);
-            KasaAC = false;
+            KasaKapa = false;
             Acilmahizi = 0;
             BUton.gameObject.SetActive(true);
         }
@@ -27,7 +27,7 @@ public class Dump_Kasa_Acma : MonoBehaviour {
         if (transform.localEulerAngles.x > 50)
         {
             transform.localEulerAngles = new Vector3(50, transform.localEulerAngles.y, transform.localEulerAngles.z);
-            KasaKapa = false;
+            KasaAC = false;
             Acilmahizi = 0;
             BUton.gameObject.SetActive(true);
         }
@@ -35,13 +35,13 @@ public class Dump_Kasa_Acma : MonoBehaviour {
         {
             BUton.gameObject.SetActive(false);
             Acilmahizi = Acilmahizi + Time.deltaTime / 2;
-            transform.eulerAngles = new Vector3(transform.eulerAngles.x - Acilmahizi, transform.eulerAngles.y, transform.eulerAngles.z);
+            transform.eulerAngles = new Vector3(transform.eulerAngles.x + Acilmahizi, transform.eulerAngles.y, transform.eulerAngles.z);
         }
         if (KasaKapa)
         {
             BUton.gameObject.SetActive(false);
             Acilmahizi = Acilmahizi + Time.deltaTime / 2;
-            transform.eulerAngles = new Vector3(transform.eulerAngles.x + Acilmahizi, transform.eulerAngles.y, transform.eulerAngles.z);
+            transform.eulerAngles = new Vector3(transform.eulerAngles.x - Acilmahizi, transform.eulerAngles.y, transform.eulerAngles.z);
         }
 
 

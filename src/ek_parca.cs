@@ -26,7 +26,6 @@ public class ek_parca : MonoBehaviour
                     oyun_araclar[b].transform.GetChild(0).GetChild(3).GetChild(a).gameObject.SetActive(true);
                     buy_panel.SetActive(false);
                     deg = a;
-                    b = deg;
                 }
             }
         }

@@ -760,19 +760,19 @@ public class mainMenu1 : MonoBehaviour {
 				kontrol_obje_anti.GetChild(2).gameObject.SetActive (false);
 				kontrol_obje_anti.GetChild(3).gameObject.SetActive (false);
 			}
-			if(PlayerPrefs.GetInt("anti")==1){
+			if(PlayerPrefs.GetInt("anti")==2){
 				kontrol_obje_anti.GetChild (1).gameObject.SetActive (true);
 				kontrol_obje_anti.GetChild (0).gameObject.SetActive (false);
 				kontrol_obje_anti.GetChild(2).gameObject.SetActive (false);
 				kontrol_obje_anti.GetChild(3).gameObject.SetActive (false);
 			}
-			if(PlayerPrefs.GetInt("anti")==2){
+			if(PlayerPrefs.GetInt("anti")==4){
 				kontrol_obje_anti.GetChild (2).gameObject.SetActive (true);
 				kontrol_obje_anti.GetChild (1).gameObject.SetActive (false);
 				kontrol_obje_anti.GetChild(0).gameObject.SetActive (false);
 				kontrol_obje_anti.GetChild(3).gameObject.SetActive (false);
 			}
-			if(PlayerPrefs.GetInt("anti")==3){
+			if(PlayerPrefs.GetInt("anti")==8){
 				kontrol_obje_anti.GetChild (3).gameObject.SetActive (true);
 				kontrol_obje_anti.GetChild (1).gameObject.SetActive (false);
 				kontrol_obje_anti.GetChild(2).gameObject.SetActive (false);
@@ -817,19 +817,19 @@ public class mainMenu1 : MonoBehaviour {
 				kontrol_kamera_mesafe.GetChild (1).gameObject.SetActive (false);
 				kontrol_kamera_mesafe.GetChild (0).gameObject.SetActive (false);
 			}
-			if(PlayerPrefs.GetInt("efekt")==0){
+			if(PlayerPrefs.GetInt("Particles")==0){
 				kontrol_kamera_particles.GetChild (0).gameObject.SetActive (true);
 				kontrol_kamera_particles.GetChild (1).gameObject.SetActive (false);
 			}
-			if(PlayerPrefs.GetInt("efekt")==1){
+			if(PlayerPrefs.GetInt("Particles")==1){
 				kontrol_kamera_particles.GetChild (1).gameObject.SetActive (true);
 				kontrol_kamera_particles.GetChild (0).gameObject.SetActive (false);
 			}
-			if(PlayerPrefs.GetInt("titresim")==0){
+			if(PlayerPrefs.GetInt("Titresim")==0){
 				kontrol_kamera_titresim.GetChild (0).gameObject.SetActive (true);
 				kontrol_kamera_titresim.GetChild (1).gameObject.SetActive (false);
 			}
-			if(PlayerPrefs.GetInt("titresim")==1){
+			if(PlayerPrefs.GetInt("Titresim")==1){
 				kontrol_kamera_titresim.GetChild (1).gameObject.SetActive (true);
 				kontrol_kamera_titresim.GetChild (0).gameObject.SetActive (false);
 			}
@@ -1531,16 +1531,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [2] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1560,16 +1560,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [1] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1589,16 +1589,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [0] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1625,16 +1625,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [2] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1654,16 +1654,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [1] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1683,16 +1683,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [0] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1719,16 +1719,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [2] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1748,16 +1748,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [1] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1777,16 +1777,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [0] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1815,16 +1815,16 @@ public class mainMenu1 : MonoBehaviour {
 				PlayerPrefs.SetInt ("Money", guc_para);
 			} else {
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [2] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1845,16 +1845,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [1] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1875,16 +1875,16 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.transform.position = inside.position;
 				uyari_panel = true;
 				int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().ucret [0] - PlayerPrefs.GetInt ("Money");
-				if (mevcut <10000) {
+				if (mevcut <=10000) {
 					toplam_para = 10000;
 					cevrilmis = xpon.GetComponent<Text> ().text;
-				} else if (mevcut >10000 && mevcut <20000) {
+				} else if (mevcut >10000 && mevcut <=20000) {
 					toplam_para = 20000;
 					cevrilmis = xpyirmi.GetComponent<Text> ().text;
-				} else if (mevcut >20000 && mevcut < 70000) {
+				} else if (mevcut >20000 && mevcut <= 70000) {
 					toplam_para = 70000;
 					cevrilmis = xpyetmis.GetComponent<Text> ().text;
-				} else if (mevcut >70000 && mevcut < 150000) {
+				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
 				} else if (mevcut >15000 && mevcut < 750000) {
@@ -1945,17 +1945,17 @@ public class mainMenu1 : MonoBehaviour {
 			panel_uyari.transform.position = inside.position;
 			uyari_panel = true;
 			int mevcut = Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().money - PlayerPrefs.GetInt ("Money");
-			if (mevcut <10000) {
+			if (mevcut <=10000) {
 				toplam_para = 10000;
 				cevrilmis = xpon.GetComponent<Text> ().text;
-			} else if (mevcut >10000 && mevcut <20000) {
+			} else if (mevcut >10000 && mevcut <=20000) {
 				toplam_para = 20000;
 				cevrilmis = xpyirmi.GetComponent<Text> ().text;
-			} else if (mevcut >20000 && mevcut < 70000) {
+			} else if (mevcut >20000 && mevcut <= 70000) {
 				cevrilmis = xpyetmis.GetComponent<Text> ().text;
 				toplam_para = 70000;
 				cevrilmis = xpyetmis.GetComponent<Text> ().text;
-			} else if (mevcut >70000 && mevcut < 150000) {
+			} else if (mevcut >70000 && mevcut <= 150000) {
 				toplam_para = 150000;
 				cevrilmis = xpyuzel.GetComponent<Text> ().text;
 			} else if (mevcut >15000 && mevcut < 750000) {

@@ -7,7 +7,6 @@ public class positionAndRotation :Photon.MonoBehaviour {
 	Quaternion eskirot;
 	public bool basla;
 	public int Araba = -1 , Renk = -1;
-	public string name;
 	public bool kazandim;
 	string player_isim;
 

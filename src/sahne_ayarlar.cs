@@ -1209,7 +1209,7 @@ public class sahne_ayarlar : MonoBehaviour
         {
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().Power +=
                 PlayerPrefs.GetInt("upgrade_guc00") + PlayerPrefs.GetInt("upgrade_guc01") + PlayerPrefs.GetInt("upgrade_guc02");
-            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon00") + PlayerPrefs.GetFloat("upgrade_suspansiyon00") + PlayerPrefs.GetFloat("upgrade_suspansiyon02");
+            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon00") + PlayerPrefs.GetFloat("upgrade_suspansiyon01") + PlayerPrefs.GetFloat("upgrade_suspansiyon02");
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().FrenSertligi += PlayerPrefs.GetInt("upgrade_fren00") + PlayerPrefs.GetInt("upgrade_fren01") + PlayerPrefs.GetInt("upgrade_fren02");
             GetComponent<DinamikFriction>().seviye += PlayerPrefs.GetInt("upgrade_tutunma00") + PlayerPrefs.GetInt("upgrade_tutunma01") + PlayerPrefs.GetInt("upgrade_tutunma02");
         }
@@ -1217,7 +1217,7 @@ public class sahne_ayarlar : MonoBehaviour
         {
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().Power +=
             PlayerPrefs.GetInt("upgrade_guc10") + PlayerPrefs.GetInt("upgrade_guc11") + PlayerPrefs.GetInt("upgrade_guc12");
-            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon10") + PlayerPrefs.GetFloat("upgrade_suspansiyon10") + PlayerPrefs.GetFloat("upgrade_suspansiyon12");
+            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon10") + PlayerPrefs.GetFloat("upgrade_suspansiyon11") + PlayerPrefs.GetFloat("upgrade_suspansiyon12");
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().FrenSertligi += PlayerPrefs.GetInt("upgrade_fren10") + PlayerPrefs.GetInt("upgrade_fren11") + PlayerPrefs.GetInt("upgrade_fren12");
             GetComponent<DinamikFriction>().seviye += PlayerPrefs.GetInt("upgrade_tutunma10") + PlayerPrefs.GetInt("upgrade_tutunma11") + PlayerPrefs.GetInt("upgrade_tutunma12");
 
@@ -1226,7 +1226,7 @@ public class sahne_ayarlar : MonoBehaviour
         {
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().Power +=
              PlayerPrefs.GetInt("upgrade_guc20") + PlayerPrefs.GetInt("upgrade_guc21") + PlayerPrefs.GetInt("upgrade_guc22");
-            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon20") + PlayerPrefs.GetFloat("upgrade_suspansiyon20") + PlayerPrefs.GetFloat("upgrade_suspansiyon22");
+            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon20") + PlayerPrefs.GetFloat("upgrade_suspansiyon21") + PlayerPrefs.GetFloat("upgrade_suspansiyon22");
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().FrenSertligi += PlayerPrefs.GetInt("upgrade_fren20") + PlayerPrefs.GetInt("upgrade_fren21") + PlayerPrefs.GetInt("upgrade_fren22");
             GetComponent<DinamikFriction>().seviye += PlayerPrefs.GetInt("upgrade_tutunma20") + PlayerPrefs.GetInt("upgrade_tutunma21") + PlayerPrefs.GetInt("upgrade_tutunma22");
         }
@@ -1234,7 +1234,7 @@ public class sahne_ayarlar : MonoBehaviour
         {
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().Power +=
              PlayerPrefs.GetInt("upgrade_guc30") + PlayerPrefs.GetInt("upgrade_guc31") + PlayerPrefs.GetInt("upgrade_guc32");
-            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon30") + PlayerPrefs.GetFloat("upgrade_suspansiyon30") + PlayerPrefs.GetFloat("upgrade_suspansiyon32");
+            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon30") + PlayerPrefs.GetFloat("upgrade_suspansiyon31") + PlayerPrefs.GetFloat("upgrade_suspansiyon32");
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().FrenSertligi += PlayerPrefs.GetInt("upgrade_fren30") + PlayerPrefs.GetInt("upgrade_fren31") + PlayerPrefs.GetInt("upgrade_fren32");
             GetComponent<DinamikFriction>().seviye += PlayerPrefs.GetInt("upgrade_tutunma30") + PlayerPrefs.GetInt("upgrade_tutunma31") + PlayerPrefs.GetInt("upgrade_tutunma32");
         }
@@ -1242,7 +1242,7 @@ public class sahne_ayarlar : MonoBehaviour
         {
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().Power +=
              PlayerPrefs.GetInt("upgrade_guc40") + PlayerPrefs.GetInt("upgrade_guc41") + PlayerPrefs.GetInt("upgrade_guc42");
-            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon40") + PlayerPrefs.GetFloat("upgrade_suspansiyon40") + PlayerPrefs.GetFloat("upgrade_suspansiyon42");
+            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon40") + PlayerPrefs.GetFloat("upgrade_suspansiyon41") + PlayerPrefs.GetFloat("upgrade_suspansiyon42");
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().FrenSertligi += PlayerPrefs.GetInt("upgrade_fren40") + PlayerPrefs.GetInt("upgrade_fren41") + PlayerPrefs.GetInt("upgrade_fren42");
             GetComponent<DinamikFriction>().seviye += PlayerPrefs.GetInt("upgrade_tutunma40") + PlayerPrefs.GetInt("upgrade_tutunma41") + PlayerPrefs.GetInt("upgrade_tutunma42");
         }
@@ -1250,7 +1250,7 @@ public class sahne_ayarlar : MonoBehaviour
         {
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().Power +=
              PlayerPrefs.GetInt("upgrade_guc50") + PlayerPrefs.GetInt("upgrade_guc51") + PlayerPrefs.GetInt("upgrade_guc52");
-            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon50") + PlayerPrefs.GetFloat("upgrade_suspansiyon50") + PlayerPrefs.GetFloat("upgrade_suspansiyon52");
+            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon50") + PlayerPrefs.GetFloat("upgrade_suspansiyon51") + PlayerPrefs.GetFloat("upgrade_suspansiyon52");
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().FrenSertligi += PlayerPrefs.GetInt("upgrade_fren50") + PlayerPrefs.GetInt("upgrade_fren51") + PlayerPrefs.GetInt("upgrade_fren52");
             GetComponent<DinamikFriction>().seviye += PlayerPrefs.GetInt("upgrade_tutunma50") + PlayerPrefs.GetInt("upgrade_tutunma51") + PlayerPrefs.GetInt("upgrade_tutunma52");
         }
@@ -1258,7 +1258,7 @@ public class sahne_ayarlar : MonoBehaviour
         {
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().Power +=
              PlayerPrefs.GetInt("upgrade_guc60") + PlayerPrefs.GetInt("upgrade_guc61") + PlayerPrefs.GetInt("upgrade_guc62");
-            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon60") + PlayerPrefs.GetFloat("upgrade_suspansiyon60") + PlayerPrefs.GetFloat("upgrade_suspansiyon62");
+            arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon60") + PlayerPrefs.GetFloat("upgrade_suspansiyon61") + PlayerPrefs.GetFloat("upgrade_suspansiyon62");
             arac_noktalar[arac].gameObject.GetComponent<truckk_yeni>().FrenSertligi += PlayerPrefs.GetInt("upgrade_fren60") + PlayerPrefs.GetInt("upgrade_fren61") + PlayerPrefs.GetInt("upgrade_fren62");
             GetComponent<DinamikFriction>().seviye += PlayerPrefs.GetInt("upgrade_tutunma60") + PlayerPrefs.GetInt("upgrade_tutunma61") + PlayerPrefs.GetInt("upgrade_tutunma62");
         }
@@ -1521,7 +1521,7 @@ public class sahne_ayarlar : MonoBehaviour
         if (no < 0) return;
 
         kamyon.Power += PlayerPrefs.GetInt("upgrade_guc" + no + "0") + PlayerPrefs.GetInt("upgrade_guc" + no + "1") + PlayerPrefs.GetInt("upgrade_guc" + no + "2");
-        kamyon.DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon" + no + "0") + PlayerPrefs.GetFloat("upgrade_suspansiyon" + no + "0") + PlayerPrefs.GetFloat("upgrade_suspansiyon" + no + "2");
+        kamyon.DireksiyonSertligi += PlayerPrefs.GetFloat("upgrade_suspansiyon" + no + "0") + PlayerPrefs.GetFloat("upgrade_suspansiyon" + no + "1") + PlayerPrefs.GetFloat("upgrade_suspansiyon" + no + "2");
         kamyon.FrenSertligi += PlayerPrefs.GetInt("upgrade_fren" + no + "0") + PlayerPrefs.GetInt("upgrade_fren" + no + "1") + PlayerPrefs.GetInt("upgrade_fren" + no + "2");
         GetComponent<DinamikFriction>().seviye += PlayerPrefs.GetInt("upgrade_tutunma" + no + "0") + PlayerPrefs.GetInt("upgrade_tutunma" + no + "1") + PlayerPrefs.GetInt("upgrade_tutunma" + no + "2");
     }

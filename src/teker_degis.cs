@@ -42,13 +42,13 @@ public class teker_degis : MonoBehaviour {
 		for(int i = 0; i < 4; i++) {
 			for(int k = 0; k < 4; k++) {
 				araclar[arac_deg].transform.GetChild(1).GetChild(k).GetChild(i + 1).gameObject.SetActive(false);
-				oyun_araclar[x].transform.GetChild(1).GetChild(k).GetChild(i + 1).gameObject.SetActive(false);
+				oyun_araclar[arac_deg].transform.GetChild(1).GetChild(k).GetChild(i + 1).gameObject.SetActive(false);
 			}
 		}
 		
 		for(int k = 0; k < 4; k++) {
 		araclar[arac_deg].transform.GetChild(1).GetChild(k).GetChild(PlayerPrefs.GetInt("teker_varsayilan")).gameObject.SetActive(true);
-		oyun_araclar[x].transform.GetChild(1).GetChild(k).GetChild(PlayerPrefs.GetInt("teker_varsayilan")).gameObject.SetActive(true);
+		oyun_araclar[arac_deg].transform.GetChild(1).GetChild(k).GetChild(PlayerPrefs.GetInt("teker_varsayilan")).gameObject.SetActive(true);
 		}
 		
 		sag();
@@ -186,13 +186,13 @@ public class teker_degis : MonoBehaviour {
         for(int i = 0; i < 4; i++) {
             for(int k = 0; k < 4; k++) {
                 araclar[arac_deg].transform.GetChild(1).GetChild(k).GetChild(i + 1).gameObject.SetActive(false);
-                oyun_araclar[x].transform.GetChild(1).GetChild(k).GetChild(i + 1).gameObject.SetActive(false);
+                oyun_araclar[arac_deg].transform.GetChild(1).GetChild(k).GetChild(i + 1).gameObject.SetActive(false);
             }
         }
 
 		for(int i = 0; i < 4; i++) {
 		araclar[arac_deg].transform.GetChild(1).GetChild(i).GetChild(PlayerPrefs.GetInt("teker_varsayilan")).gameObject.SetActive(true);
-        oyun_araclar[x].transform.GetChild(1).GetChild(i).GetChild(PlayerPrefs.GetInt("teker_varsayilan")).gameObject.SetActive(true);
+        oyun_araclar[arac_deg].transform.GetChild(1).GetChild(i).GetChild(PlayerPrefs.GetInt("teker_varsayilan")).gameObject.SetActive(true);
 		}
 			sol();
 			sag();

@@ -22,7 +22,7 @@ public class yanson : MonoBehaviour {
         else
         {
             alpha = Mathf.Lerp(alpha, 255, Time.deltaTime);
-            if (alpha < 253)
+            if (alpha > 253)
             {
                 once = true;
             }

@@ -24,6 +24,7 @@ namespace Heyzap
         {
             if (!available) { listener?.Invoke("failed", "default"); return; }
             available = false;
+            System.Console.WriteLine("ad: rewarded video shown");
             listener?.Invoke("show", "default");
             listener?.Invoke("incentivized_result_complete", "default");
             listener?.Invoke("hide", "default");

@@ -8,6 +8,6 @@ namespace Heyzap
 
         static void ResetStatics() { StandInShown = 0; }
 
-        public static void Show() { StandInShown++; }
+        public static void Show() { StandInShown++; System.Console.WriteLine("ad: interstitial shown"); }
     }
 }

@@ -9,7 +9,8 @@ using ExitGames.Client.Photon;
 public static class PhotonNetwork
 {
     static readonly List<RoomInfo> rooms = new List<RoomInfo>();
-    static List<Action> pending = new List<Action>();
+    static List<(float due, Action a)> pending = new List<(float, Action)>();
+    const float RoundTrip = 0.1f; // a server answers one round trip (real seconds) after it is asked
     static PhotonRunner runner;
     static bool inLobby;
     static int masterId, epoch;
@@ -143,15 +144,15 @@ public static class PhotonNetwork
             UnityEngine.Object.DontDestroyOnLoad(go);
             runner = go.AddComponent<PhotonRunner>();
         }
-        pending.Add(a);
+        pending.Add((Time.realtimeSinceStartup + RoundTrip, a));
     }
 
     internal static void RunPending()
     {
-        var now = pending;
-        pending = new List<Action>();
+        var now = pending.Where(p => p.due <= Time.realtimeSinceStartup).ToList();
+        pending.RemoveAll(p => p.due <= Time.realtimeSinceStartup);
         int e = epoch;
-        foreach (var a in now) { if (epoch != e) break; a(); }
+        foreach (var p in now) { if (epoch != e) break; p.a(); }
     }
 
     static void Send(string method, params object[] args)

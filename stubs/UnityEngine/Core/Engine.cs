@@ -55,7 +55,6 @@ namespace UnityEngine
 
         public static void Frame()
         {
-            if (pendingScene >= 0) SceneManagement.SceneManager.DoLoad();
             inFrame = true;
             try
             {

@@ -82,7 +82,7 @@ namespace UnityEngine
         public static bool QuitRequested;
         public static string OpenedURL;
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-        public static string persistentDataPath = Path.Combine(Path.GetTempPath(), "truck-game-data");
+        public static string persistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "truck-game-data")).FullName;
         static void ResetStatics() { systemLanguage = SystemLanguage.English; targetFrameRate = -1; QuitRequested = false; OpenedURL = null; }
         public static int loadedLevel { get { return SceneManagement.SceneManager.GetActiveScene().buildIndex; } }
         public static void LoadLevel(int index) { SceneManagement.SceneManager.LoadScene(index); }
@@ -153,8 +153,8 @@ namespace UnityEngine.SceneManagement
         public static void LoadScene(int index) { LoadScene(index, LoadSceneMode.Single); }
         public static void LoadScene(int index, LoadSceneMode mode)
         {
+            // As in Unity, the load completes at the end of the frame; a host command counts as a button pressed during the next frame.
             Engine.pendingScene = index;
-            if (!Engine.inFrame) DoLoad();
         }
         public static void LoadScene(string name) { LoadScene(Names.First(p => p.Value == name).Key); }
         public static AsyncOperation LoadSceneAsync(int index)

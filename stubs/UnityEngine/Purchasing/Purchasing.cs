@@ -102,7 +102,7 @@ namespace UnityEngine.Purchasing
             public void InitiatePurchase(Product product)
             {
                 if (product == null || !product.availableToPurchase || !products.list.Contains(product)) listener.OnPurchaseFailed(product, PurchaseFailureReason.ProductUnavailable);
-                else if (!StandInPaid) listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
+                else if (!StandInPaid) { System.Console.WriteLine("store: purchase of " + product.definition.id + " refused (PaymentDeclined)"); listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined); }
                 else listener.ProcessPurchase(new PurchaseEventArgs(product));
             }
         }
