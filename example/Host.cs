@@ -106,7 +106,8 @@ public static class Host
         lines.Add("panels: " + string.Join(", ", Panels.Where(p => p && p.activeInHierarchy).Select(p => p.name)));
         foreach (var t in Texts.Where(t => t.Value && t.Value.gameObject.activeInHierarchy)) lines.Add(t.Key + ": " + t.Value.text);
         lines.Add("Money " + PlayerPrefs.GetInt("Money") + ", Gold " + PlayerPrefs.GetInt("Gold"));
-        foreach (var k in UnityEngine.Object.FindObjectsOfType<truckk_yeni>()) lines.Add(k.name + " fuel " + k.Benzin + " (320 full, 450 empty)");
+        if (Camera.main) lines.Add("main camera at " + Camera.main.transform.position);
+        foreach (var k in UnityEngine.Object.FindObjectsOfType<truckk_yeni>()) lines.Add(k.name + " at " + k.transform.position + ", rpm " + (int)k.RPM + ", fuel " + k.Benzin + " (320 full, 450 empty)");
         if (Application.OpenedURL != null) lines.Add("opened URL " + Application.OpenedURL);
         return string.Join(Environment.NewLine, lines);
     }

@@ -66,13 +66,14 @@ public static class LevelScene
         YakitKutusu = s.Level1_benzin[0].GetComponent<Benzin>();
         Transform[] Props(string n) => new[] { O(n + " 0", yol, false).transform, O(n + " 1", yol, false).transform };
         s.Level9 = Props("Level9"); s.Level10 = Props("Level10"); s.Level11 = Props("Level11"); s.Level12 = Props("Level12");
-        s.Oyun_bitis_bit = Trigger("Oyun_bitis_bit", yol, Vector3.zero, new Vector3(12f, 4f, 4f), typeof(bolum_sonu));
-        s.Oyun_bitis_bas = Trigger("Oyun_bitis_bas", yol, Vector3.zero, new Vector3(12f, 4f, 4f), typeof(bolum_sonu));
+        s.Oyun_bitis_bit = Trigger("Oyun_bitis_bit", yol, Vector3.zero, new Vector3(12f, 4f, 4f), typeof(bolum_sonu), typeof(com.dorrivex.googleplay.DravirixShareSystem));
+        s.Oyun_bitis_bas = Trigger("Oyun_bitis_bas", yol, Vector3.zero, new Vector3(12f, 4f, 4f), typeof(bolum_sonu), typeof(com.dorrivex.googleplay.DravirixShareSystem));
         Bitis = s.Oyun_bitis_bit.GetComponent<bolum_sonu>(); BitisBas = s.Oyun_bitis_bas.GetComponent<bolum_sonu>();
         foreach (var f in new[] { "check_bas1", "check_bas2", "check_bit1", "check_bit2" })
             typeof(sahne_ayarlar).GetField(f).SetValue(s, Trigger(f, yol, Vector3.zero, new Vector3(12f, 4f, 2f), typeof(checkpoint), typeof(AudioSource)));
         Checkpoint = s.check_bas1.GetComponent<checkpoint>();
-        var egitimKutusu = Trigger("Benzin egitim", yol, new Vector3(5f, 0.5f, 80f), Vector3.one, typeof(Benzin));
+        foreach (var c in new[] { s.check_bas1, s.check_bas2, s.check_bit1, s.check_bit2 }) c.GetComponent<AudioSource>().clip = new AudioClip();
+        var egitimKutusu = Trigger("Benzin_egitim", yol, new Vector3(5f, 0.5f, 80f), Vector3.one, typeof(Benzin));
         egitimKutusu.tag = "benzo"; egitimKutusu.SetActive(true);
         s.look = Host.Obj("look", yol, typeof(MeshRenderer)).transform; s.look.tag = "lookad";
         foreach (var f in new[] { "snow", "rain", "sun_light", "rain_light", "snow_light", "fog_light", "night_light", "night_rain_light", "night_snow_light", "night_fog_light",
@@ -104,7 +105,7 @@ public static class LevelScene
         s.direksiyon.tag = "direk";
         var gst = new[] { "BenzinGst", "BenzinUyari", "Hiz", "Rpm" }.Select(n => Host.Obj(n, gosterge, typeof(Image))).ToArray();
         gst[0].tag = "benzin"; gst[1].tag = "benznggg"; gst[2].tag = "hiz"; gst[3].tag = "rpm";
-        Host.Obj("Uyari", gst[1].transform, typeof(Image), typeof(AudioSource));
+        Host.Obj("Uyari", gst[1].transform, typeof(Image), typeof(AudioSource)).GetComponent<AudioSource>().clip = new AudioClip();
         s.Panel_vites = Host.Txt("Panel_vites", gosterge).transform; s.Panel_hiz = Host.Txt("Panel_hiz", gosterge).transform;
         s.panel_dakika = Host.Txt("panel_dakika", zaman).transform; s.panel_saniye = Host.Txt("panel_saniye", zaman).transform; s.panel_salise = Host.Txt("panel_salise", zaman).transform;
         s.paneller = gst.Concat(new[] { "Duraklat", "Ayar", "Kamera", "Harita", "HudArka" }.Select(n => Host.Obj(n, Hud, typeof(Image))))
@@ -125,6 +126,12 @@ public static class LevelScene
         Host.Obj("Arka", s.Panel_son.transform);
         var sonuc = Host.Obj("Sonuc", s.Panel_son.transform).transform;
         for (int i = 0; i < 14; i++) Host.Txt("Sonuc " + i, sonuc).text = "0";
+        // The results: 6/7 the gold icon and amount (7's child the rope icon), 8 earnings, 9 fuel %, 10 time, 11 level,
+        // 13 the message that grows and flies to 12's place.
+        Host.Obj("Halat", sonuc.GetChild(7));
+        foreach (int i in new[] { 6, 7, 13 }) sonuc.GetChild(i).gameObject.SetActive(false);
+        sonuc.GetChild(12).position = new Vector3(0f, 200f, 0f); sonuc.GetChild(12).GetComponent<Text>().fontSize = 48;
+        foreach (var (n, i) in new[] { ("gold won", 7), ("earned", 8), ("fuel %", 9), ("time bonus", 10), ("result", 13) }) Host.Texts[n] = sonuc.GetChild(i).GetComponent<Text>();
         s.benzin_doldur_panel = O("benzin_doldur_panel", Ui, false);
         Host.Children(s.benzin_doldur_panel.transform, 8, typeof(Image));
         foreach (var f in new[] { "bg_Panel_son", "panel_pause", "bg_panel_pause", "ReklamPanel", "KaybetPanel", "KaybetPanelbg", "Load_panel", "Hile" })
@@ -155,5 +162,6 @@ public static class LevelScene
         Host.Texts["min"] = s.panel_dakika.GetComponent<Text>(); Host.Texts["sec"] = s.panel_saniye.GetComponent<Text>(); Host.Texts["split"] = s.panel_salise.GetComponent<Text>();
         Host.Texts["gear"] = s.Panel_vites.GetComponent<Text>(); Host.Texts["speed"] = s.Panel_hiz.GetComponent<Text>();
         LevelProps.Build();
+        LevelCameras.Build();
     }
 }

@@ -38,7 +38,7 @@ public static class TruckRig
         var tekerler = Host.Obj("Tekerler", root.transform).transform;
         for (int w = 0; w < 4; w++)
         {
-            k.Wheels[w] = Host.Obj("Teker " + w, tekerler, typeof(Rigidbody), typeof(ConfigurableJoint), typeof(IsGround)).transform;
+            k.Wheels[w] = Host.Obj("Teker " + w, tekerler, typeof(Rigidbody), typeof(ConfigurableJoint), typeof(IsGround), typeof(WheelContact)).transform;
             k.Wheels[w].localPosition = new Vector3(w < 2 ? 1.1f : -1.1f, 0f, w % 2 == 0 ? 1.6f : -1.6f);
         }
         k.WheelsSteering = new[] { k.Wheels[2], k.Wheels[0] };
@@ -47,7 +47,7 @@ public static class TruckRig
         k.Gass2 = Host.Obj("Gass2", root.transform, typeof(ParticleSystem));
         k.DisliSayisi = new[] { 1.5f, 0f, 4f, 3f, 2.2f, 1.6f, 1.2f };
         k.Power = 40f + 10f * i; k.GearDownValue = 1500f; k.FrenSertligi = 300f; k.GeriHiz = 100f; k.DireksiyonSertligi = 2f;
-        k.MaxAngularVel = 50f; k.benzin_hizi = 1f; k.sesDeger = 1f;
+        k.MaxAngularVel = 50f; k.benzin_hizi = 1f; k.sesDeger = 1f; k.differantial = true; k.currentGear = 1;
         Host.Fill(k, root.transform);
         root.SetActive(false);
         return k;

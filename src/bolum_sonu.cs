@@ -297,15 +297,15 @@ public class bolum_sonu : MonoBehaviour {
 								yukkazanc = 200;
 								benzin_yuzde =25;
 							}
-							if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 390) {
+							else if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 390) {
 								yukkazanc = 400;
 								benzin_yuzde =50;
 							}
-							if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 360) {
+							else if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 360) {
 								yukkazanc = 600;
 								benzin_yuzde =75;
 							}
-							if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 330) {
+							else if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 330) {
 								yukkazanc = 1000;
 								benzin_yuzde =90;
 							}
@@ -409,15 +409,15 @@ public class bolum_sonu : MonoBehaviour {
 								yukkazanc = 200;
 								benzin_yuzde =25;
 							}
-							if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 390) {
+							else if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 390) {
 								yukkazanc = 400;
 								benzin_yuzde =50;
 							}
-							if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 360) {
+							else if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 360) {
 								yukkazanc = 600;
 								benzin_yuzde =75;
 							}
-							if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 330) {
+							else if (Camera.main.GetComponent<sahne_ayarlar>().arac_noktalar[arac].parent.parent.GetComponent<truckk_yeni>().Benzin >= 330) {
 								yukkazanc = 1000;
 								benzin_yuzde =90;
 							}

@@ -192,6 +192,7 @@ public class oyun_ici : MonoBehaviour {
 			Camera.main.GetComponent<Camera> ().GetComponent<RCCCarCamera> ().height = 8.33f;
 			Camera.main.GetComponent<Camera> ().GetComponent<RCCCarCamera> ().heightOffset = 0.24f;
 		} else if (Kamerra == 3) {
+			anakamera.GetComponent<Camera> ().enabled = true;
 			transform.GetChild (1).GetChild (5).GetChild (1).gameObject.SetActive (false);
 			transform.GetChild (1).GetChild (5).GetChild (0).gameObject.SetActive (false);
 			transform.GetChild (1).GetChild (5).GetChild (2).gameObject.SetActive (false);

@@ -554,7 +554,7 @@ public class truckk_yeni : MonoBehaviour {
             Wheels[i].GetComponent<Rigidbody>().AddTorque(RPM * Wheels[i].transform.right * 256 * Time.deltaTime);
           }
 
-          if (MainMesh.GetComponent<Rigidbody>().velocity.magnitude < 20 && torqueDirection * WheelRPM < GearUpValue && currentGear != 0 && currentGear != -1 && this.differentialRatioRight != float.NaN) {
+          if (MainMesh.GetComponent<Rigidbody>().velocity.magnitude < 20 && torqueDirection * WheelRPM < GearUpValue && currentGear != 0 && currentGear != -1 && !float.IsNaN(this.differentialRatioRight)) {
             Wheels[i].GetComponent<Rigidbody>().AddTorque(RPM * differentialRatioRight * Wheels[i].transform.right * Power * Time.deltaTime * (1 * DisliSayisi[currentGear + 1]));
           }
 
@@ -569,7 +569,7 @@ public class truckk_yeni : MonoBehaviour {
           if (Wheels[0].GetComponent<Rigidbody>().angularVelocity.x * Wheels[0].transform.right.x < 0 && !manuelGear)
             Wheels[i].GetComponent<Rigidbody>().AddTorque(RPM * Wheels[i].transform.right * 256 * Time.deltaTime);
 
-          if (MainMesh.GetComponent<Rigidbody>().velocity.magnitude < 20 && torqueDirection * WheelRPM < GearUpValue && currentGear != 0 && currentGear != -1 && this.differentialRatioLeft != float.NaN)
+          if (MainMesh.GetComponent<Rigidbody>().velocity.magnitude < 20 && torqueDirection * WheelRPM < GearUpValue && currentGear != 0 && currentGear != -1 && !float.IsNaN(this.differentialRatioLeft))
             Wheels[i].GetComponent<Rigidbody>().AddTorque(RPM * differentialRatioLeft * Wheels[i].transform.right * Power * Time.deltaTime * (1 * DisliSayisi[currentGear + 1]));
 
           if (manuelGear && currentGear == -1) {
@@ -735,9 +735,11 @@ public class truckk_yeni : MonoBehaviour {
     BackGear = false;
     Reverse = false;
     yield return new WaitForSeconds(0.3f);
-    if (currentGear != 5) {
+    if (after != 5) {
       currentGear = (int)after + 1;
       RPM = 0;
+    } else {
+      currentGear = 5;
     }
     once = true;
   }
@@ -745,7 +747,7 @@ public class truckk_yeni : MonoBehaviour {
   IEnumerator VitesDusur(float after) // Vites Düşürme
   {
     yield return new WaitForSeconds(0.1f);
-    if (currentGear >= 2 || manuelGear) {
+    if (after >= 2 || manuelGear) {
       currentGear = (int)after - 1;
       RPM = 14000;
     }
