@@ -46,6 +46,14 @@ public static class Host
         foreach (var t in components) g.AddComponent(t);
         return g;
     }
+    // An object with a box collider of the given size at a world position.
+    public static GameObject Box(string name, Transform parent, Vector3 pos, Vector3 size, params Type[] components)
+    {
+        var g = Obj(name, parent, components);
+        g.transform.position = pos;
+        g.AddComponent<BoxCollider>().size = size;
+        return g;
+    }
     public static Transform Children(Transform parent, int count, params Type[] components)
     {
         for (int i = 0; i < count; i++) Obj(parent.name + " " + i, parent, components);

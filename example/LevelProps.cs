@@ -36,21 +36,13 @@ public static class LevelProps
         }
     }
 
-    static GameObject Box(string name, Transform parent, Vector3 pos, Vector3 size, params System.Type[] comps)
-    {
-        var g = Host.Obj(name, parent, comps);
-        g.transform.position = pos;
-        g.AddComponent<BoxCollider>().size = size;
-        return g;
-    }
-
     // A tree among the level's trees (every child of `trees` holds an Agac_SON), its point where the rope is tied high on
     // the trunk: the standing tree with its joint, the fallen copy, the stump.
     public static Agac_SON Tree(Transform trees, Vector3 pos, Transform truck, Transform truckFront, Transform ui)
     {
         var tree = Host.Obj("Agac " + trees.childCount, trees, typeof(Agac_SON)).GetComponent<Agac_SON>();
         tree.transform.position = pos;
-        Box("Agac", tree.transform, pos, new Vector3(1f, 16f, 1f), typeof(ConfigurableJoint));
+        Host.Box("Agac", tree.transform, pos, new Vector3(1f, 16f, 1f), typeof(ConfigurableJoint));
         Host.Obj("Agac_dusmus", tree.transform).SetActive(false);
         Host.Obj("Kutuk", tree.transform);
         tree._sayi = 0.5f; tree.deger = tree.transform.GetSiblingIndex();
@@ -66,7 +58,7 @@ public static class LevelProps
     // A mud or water pool (particle_camur or ParticleCollision): its height is the water line; one splash per wheel.
     public static T Pool<T>(Transform parent, Vector3 pos) where T : MonoBehaviour
     {
-        var pool = Box("Camur", parent, pos, new Vector3(10f, 2f, 10f), typeof(T)).GetComponent<T>();
+        var pool = Host.Box("Camur", parent, pos, new Vector3(10f, 2f, 10f), typeof(T)).GetComponent<T>();
         var splashes = new Transform[4];
         for (int i = 0; i < 4; i++)
         {
@@ -82,7 +74,7 @@ public static class LevelProps
     // A rock trigger: driving in lets the rock fall.
     public static tas_kapat Rock(Transform parent, Vector3 pos)
     {
-        var t = Box("Tas_trigger", parent, pos, new Vector3(8f, 4f, 2f), typeof(tas_kapat)).GetComponent<tas_kapat>();
+        var t = Host.Box("Tas_trigger", parent, pos, new Vector3(8f, 4f, 2f), typeof(tas_kapat)).GetComponent<tas_kapat>();
         t.tas = Host.Obj("Tas", parent);
         t.tas.transform.position = pos + new Vector3(0f, 8f, 6f);
         t.tas.SetActive(false);
@@ -106,6 +98,6 @@ public static class LevelProps
     // A slippery zone (kay); the wheels it reaches carry their own DinamikFriction.
     public static kay FrictionZone(Transform parent, Vector3 pos)
     {
-        return Box("Kaygan", parent, pos, new Vector3(10f, 2f, 10f), typeof(kay)).GetComponent<kay>();
+        return Host.Box("Kaygan", parent, pos, new Vector3(10f, 2f, 10f), typeof(kay)).GetComponent<kay>();
     }
 }

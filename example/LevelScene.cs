@@ -28,10 +28,8 @@ public static class LevelScene
     }
     static GameObject Trigger(string name, Transform parent, Vector3 pos, Vector3 size, params Type[] comps)
     {
-        var g = O(name, parent, false, comps);
-        g.transform.position = pos;
-        var c = g.AddComponent<BoxCollider>();
-        c.size = size;
+        var g = Host.Box(name, parent, pos, size, comps);
+        g.SetActive(false);
         return g;
     }
     // One point per route layout (x = 300 * layout) at distance z along the route.

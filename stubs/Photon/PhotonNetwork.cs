@@ -160,14 +160,11 @@ public static class PhotonNetwork
         foreach (var mb in UnityEngine.Object.FindObjectsOfType<UnityEngine.MonoBehaviour>())
         {
             if (mb == null) continue;
-            for (var t = mb.GetType(); t != null && t != typeof(UnityEngine.MonoBehaviour); t = t.BaseType)
-            {
-                var m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (m == null) continue;
-                try { m.Invoke(mb, m.GetParameters().Length == 0 ? null : args); }
-                catch (TargetInvocationException e) { Debug.LogError(e.InnerException.ToString()); }
-                break;
-            }
+            var m = Engine.FindMethod(mb.GetType(), method, null);
+            if (m == null) continue;
+            // PUN hands a callback's values over as one object[] (e.g. codeAndMsg).
+            try { m.Invoke(mb, m.GetParameters().Length == 0 ? null : new object[] { args }); }
+            catch (TargetInvocationException e) { Debug.LogError(e.InnerException.ToString()); }
         }
     }
 }

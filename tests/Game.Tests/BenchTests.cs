@@ -8,13 +8,7 @@ public class BenchTests
 {
     static Transform scene;
     static void Begin() { Host.Start(); Debug.Quiet = true; scene = new GameObject("scene").transform; scene.gameObject.SetActive(false); }
-    static GameObject Obj(string name, Transform parent = null, params Type[] comps)
-    {
-        var g = new GameObject(name);
-        g.transform.SetParent(parent ?? scene, false);
-        foreach (var t in comps) g.AddComponent(t);
-        return g;
-    }
+    static GameObject Obj(string name, Transform parent = null, params Type[] comps) { return Host.Obj(name, parent ?? scene, comps); }
     static T Add<T>(string name, Transform parent = null) where T : Component { return Obj(name, parent, typeof(T)).GetComponent<T>(); }
     static void Play(float seconds) { scene.gameObject.SetActive(true); Engine.RunSeconds(seconds); }
     static void Touch(float x, float y) { Input.Touches.Clear(); Input.Touches.Add(new Touch { position = new Vector2(x, y), phase = TouchPhase.Moved }); Engine.RunFrames(1); }
