@@ -115,7 +115,7 @@ public static class Host
         foreach (var t in Texts.Where(t => t.Value && t.Value.gameObject.activeInHierarchy)) lines.Add(t.Key + ": " + t.Value.text);
         lines.Add("Money " + PlayerPrefs.GetInt("Money") + ", Gold " + PlayerPrefs.GetInt("Gold"));
         if (Camera.main) lines.Add("main camera at " + Camera.main.transform.position);
-        foreach (var k in UnityEngine.Object.FindObjectsOfType<truckk_yeni>()) lines.Add(k.name + " at " + k.transform.position + ", rpm " + (int)k.RPM + ", fuel " + k.Benzin + " (320 full, 450 empty)");
+        foreach (var k in UnityEngine.Object.FindObjectsOfType<truckk_yeni>()) lines.Add(k.name + " at " + k.transform.position + ", velocity " + k.MainMesh.GetComponent<Rigidbody>().velocity + ", rpm " + (int)k.RPM + ", fuel " + k.Benzin + " (320 full, 450 empty)");
         if (Application.OpenedURL != null) lines.Add("opened URL " + Application.OpenedURL);
         return string.Join(Environment.NewLine, lines);
     }

@@ -4,14 +4,15 @@ using UnityEngine.UI;
 
 public static class LevelProps
 {
-    // Along route layout 0 (x = 0, the truck starts at z 0): the friction zone, the mud pool, the rock trigger and a tree
-    // beside the road, clear of the checkpoints. The tree's rope holds the chosen truck, which also carries the dump bed.
+    // Along route layout 0 (x = 0, the truck starts at z 0): a tree beside the road within the rope's reach (25) of the start,
+    // the friction zone, the mud pool and the rock trigger, clear of the checkpoints. The tree's rope holds the chosen truck,
+    // which also carries the dump bed.
     public static void Build()
     {
         var props = Host.Obj("Proplar").transform;
         foreach (var k in TruckRig.Trucks) TruckParts(k.transform, k.Wheels);
         Transform truck = TruckRig.Trucks[PlayerPrefs.GetInt("arac_no")].MainMesh;
-        var tree = Tree(Host.Obj("Agaclar", props).transform, new Vector3(8f, 7f, 210f), truck, truck, LevelScene.Ui);
+        var tree = Tree(Host.Obj("Agaclar", props).transform, new Vector3(8f, 7f, 10f), truck, truck, LevelScene.Ui);
         FrictionZone(props, new Vector3(0f, 0f, 30f));
         Pool<particle_camur>(props, new Vector3(0f, 0.3f, 100f));
         var rock = Rock(props, new Vector3(0f, 1f, 150f));

@@ -132,6 +132,8 @@ public static class LevelScene
         foreach (var (n, i) in new[] { ("gold won", 7), ("earned", 8), ("fuel %", 9), ("time bonus", 10), ("result", 13) }) Host.Texts[n] = sonuc.GetChild(i).GetComponent<Text>();
         s.benzin_doldur_panel = O("benzin_doldur_panel", Ui, false);
         Host.Children(s.benzin_doldur_panel.transform, 8, typeof(Image));
+        // The "no video" notices of the fuel (6) and weather (2) videos are off until the code switches them on.
+        foreach (int i in new[] { 2, 6 }) s.benzin_doldur_panel.transform.GetChild(i).gameObject.SetActive(false);
         foreach (var f in new[] { "bg_Panel_son", "panel_pause", "bg_panel_pause", "ReklamPanel", "KaybetPanel", "KaybetPanelbg", "Load_panel", "Hile" })
             typeof(sahne_ayarlar).GetField(f).SetValue(s, O(f, Ui, false));
         foreach (var f in new[] { "kaybet_panel", "izle_panel", "sagsol1", "Benzingt", "duraklat_panel", "bitmelikpanel", "kamera_goster", "calistir_pann" })
@@ -146,8 +148,12 @@ public static class LevelScene
         KayipAlani.KaybetPanel = s.KaybetPanel; KayipAlani.KaybetPanelbg = s.KaybetPanelbg; KayipAlani.ReklamPanel = s.ReklamPanel;
         s.yazilar = new string[6];
         Host.Fill(s, Ui);
-        s.hedef = null;
+        // Fields the scripts look up themselves while they are null stay empty, as in the scene: the target, the arrow
+        // tagged `nav` and the Singleton tagged `silinmicek` that going home destroys.
+        s.hedef = null; s.nav = null;
+        Host.Obj("nav", Hud).tag = "nav";
         Host.Fill(Bitis, Ui); Host.Fill(BitisBas, Ui);
+        Bitis.silinmicek = BitisBas.silinmicek = null;
 
         var il = Host.Obj("ItemLoader1", Ui).AddComponent<ItemLoader1>();
         il.Txt = new[] { "English", "Turkish", "German", "French", "Spanish", "Russian", "Portuguese", "Italian", "Japanese", "Chinese" };

@@ -120,7 +120,7 @@ public class mainMenu1 : MonoBehaviour {
 
 	public void level_yukleme(int level) {
 		Debug.Log ("level yukleme");
-		for (int a = 0; a < 30; a++) {
+		for (int a = 0; a < 36; a++) {
 			if (level == a) {
 				level_yazi.GetComponent<Text> ().text = "LEVEL" + a;
 			}

@@ -191,6 +191,7 @@ public class oyun_ici : MonoBehaviour {
 			Camera.main.GetComponent<Camera> ().GetComponent<RCCCarCamera> ().distance = 10;
 			Camera.main.GetComponent<Camera> ().GetComponent<RCCCarCamera> ().height = 8.33f;
 			Camera.main.GetComponent<Camera> ().GetComponent<RCCCarCamera> ().heightOffset = 0.24f;
+			Camera.main.GetComponent<Camera> ().GetComponent<RCCCarCamera> ().playerCar.transform.parent.transform.GetChild (0).GetChild (0).GetChild (0).gameObject.SetActive (false);
 		} else if (Kamerra == 3) {
 			anakamera.GetComponent<Camera> ().enabled = true;
 			transform.GetChild (1).GetChild (5).GetChild (1).gameObject.SetActive (false);
@@ -201,6 +202,7 @@ public class oyun_ici : MonoBehaviour {
 			Camera.main.GetComponent<Camera> ().GetComponent<RCCCamManager> ().enabled = false;
 			Camera.main.GetComponent<Camera> ().GetComponent<RCCCarCamera> ().enabled = false;
 			Camera.main.GetComponent<Camera> ().GetComponent<RCCCarCamera> ().playerCar.transform.parent.transform.GetChild (0).GetChild (0).GetChild (0).gameObject.SetActive (true);
+			Camera.main.GetComponent<Camera> ().GetComponent<RCCCarCamera> ().playerCar.transform.parent.transform.GetChild (0).GetChild (0).GetChild (1).gameObject.SetActive (false);
 			anakamera.GetComponent<Camera> ().enabled = false;
 		} else if (Kamerra == 4) {
 			transform.GetChild (1).GetChild (5).GetChild (1).gameObject.SetActive (false);

@@ -54,7 +54,7 @@ public class BenchTests
         Assert.Equal(0.01f, Time.fixedDeltaTime);
         Assert.Equal(0.1f, Time.maximumDeltaTime);
         f.GetComponent<InputField>().text = "on iki";
-        Assert.ThrowsAny<Exception>(() => f.SendMessage("deneme"));
+        f.SendMessage("deneme");
         Assert.Equal(12, Physics.defaultSolverIterations);
     }
 

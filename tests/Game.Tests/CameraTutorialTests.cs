@@ -68,7 +68,8 @@ public class CameraTutorialTests
         foreach (float m in new[] { 0f, 4f, 3f, 2f, 1f })
         {
             Mode("KameraSol", m);
-            if (m == 3f) Assert.True(Camera.main == null && On(Kokpit(0)));
+            if (m == 3f) Assert.True(Camera.main == null && On(Kokpit(0)) && !On(Kokpit(1)));
+            if (m == 2f) Assert.True(rcc.enabled && !On(Kokpit(0)));
         }
         Assert.Same(cam, Camera.main);
         Assert.True(On(icons.GetChild(1)) && orbit.enabled && !rcc.enabled && !s.cam);

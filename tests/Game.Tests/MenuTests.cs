@@ -23,6 +23,7 @@ public class MenuTests
         Assert.Equal("5000", m.Para.text);
         Assert.Equal("0", m.Gold.text);
         Assert.Equal("LEVEL1", m.level_yazi.GetComponent<UnityEngine.UI.Text>().text);
+        Host.Send("level_yukleme 32"); Assert.Equal("LEVEL32", m.level_yazi.GetComponent<UnityEngine.UI.Text>().text);
         Assert.True(m.Araclar.GetChild(0).gameObject.activeSelf);
     }
 
@@ -41,5 +42,19 @@ public class MenuTests
         Assert.Equal("LEVEL4", m.level_yazi.GetComponent<UnityEngine.UI.Text>().text);
         Assert.True(m.Araclar.GetChild(3).gameObject.activeSelf);
         Assert.Equal(3, m.SuAnkiDeger);
+    }
+
+    [Fact]
+    public void ResetProfileWithTheGarageRunningBringsTheMenuBackAtTheStart()
+    {
+        var m = OpenMenu();
+        foreach (var b in new[] { "xp750", "reset_profile" }) Host.Send(b);
+        Engine.RunSeconds(0.5f);
+        Host.Send("Resetonay");
+        Engine.RunSeconds(1f);
+        Assert.NotSame(m, MenuScene.Menu);
+        Assert.Equal("5000", MenuScene.Menu.Para.text);
+        Assert.Equal("0", MenuScene.Menu.Gold.text);
+        Assert.Equal("LEVEL1", MenuScene.Menu.level_yazi.GetComponent<UnityEngine.UI.Text>().text);
     }
 }

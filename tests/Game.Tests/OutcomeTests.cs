@@ -75,6 +75,24 @@ public class OutcomeTests
     }
 
     [Fact]
+    public void GoingHomeFromTheResultsTwiceLeavesOneTruckInTheNextLevel()
+    {
+        var s = Career(0);
+        for (int i = 0; i < 2; i++)
+        {
+            LevelScene.Bitis.SendMessage("OnTriggerEnter", Body(s));
+            Engine.RunSeconds(3f);
+            LevelScene.Bitis.anasayfa();
+            Engine.RunSeconds(1f);
+            foreach (var b in new[] { "Kariyer", "DevamEtt", "DevamEtt" }) { Host.Send(b); Engine.RunFrames(2); }
+            Engine.RunSeconds(7f);
+            s = LevelScene.Ayarlar;
+        }
+        Assert.Single(Object.FindObjectsOfType<truckk_yeni>());
+        Assert.Equal(3, SceneManager.GetActiveScene().buildIndex);
+    }
+
+    [Fact]
     public void TimeTrialOnHardPays3000AndRunningOutOfTimeLoses()
     {
         var s = LevelStartTests.StartLevel(() => { PlayerPrefs.SetInt("durum_bas", 1); PlayerPrefs.SetInt("Money", 1000); },

@@ -20,7 +20,7 @@ public class ShopTests
         truck.Benzin = 450f;
         Engine.RunFrames(1);
         var panel = s.benzin_doldur_panel.transform;
-        Assert.True(panel.gameObject.activeSelf);
+        Assert.True(panel.gameObject.activeSelf && !panel.GetChild(6).gameObject.activeSelf);
         Host.Send("benzin_doldur");
         Assert.True(panel.GetChild(6).gameObject.activeSelf);
         Assert.True(panel.gameObject.activeSelf);

@@ -120,7 +120,10 @@ namespace UnityEngine
             while (c.stack.Count > 0)
             {
                 IEnumerator top = c.stack.Peek();
-                if (!top.MoveNext()) { c.stack.Pop(); continue; }
+                bool more;
+                try { more = top.MoveNext(); }
+                catch (Exception ex) { Debug.LogException(ex); c.stack.Clear(); break; }
+                if (!more) { c.stack.Pop(); continue; }
                 object w = top.Current;
                 if (w is IEnumerator e) { c.stack.Push(e); continue; }
                 c.wait = w;
@@ -155,8 +158,9 @@ namespace UnityEngine
             var mi = FindMethod(m.GetType(), name, null);
             if (mi == null || mi.GetParameters().Length != 0) return;
             object r;
+            // As Unity does, an exception thrown in a script's message is logged and the frame goes on.
             try { r = mi.Invoke(m, null); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); return; }
             if (r is IEnumerator e2) m.StartCoroutine(e2);
         }
 

@@ -202,7 +202,9 @@ namespace UnityEngine
                 var mi = Engine.FindMethod(b.GetType(), m, v);
                 if (mi == null) continue;
                 found = true;
-                object r = mi.Invoke(b, mi.GetParameters().Length == 0 ? null : new[] { v });
+                object r;
+                try { r = mi.Invoke(b, mi.GetParameters().Length == 0 ? null : new[] { v }); }
+                catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException); continue; }
                 if (r is System.Collections.IEnumerator e) b.StartCoroutine(e);
             }
             if (!found && o == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + m + " has no receiver on " + name);

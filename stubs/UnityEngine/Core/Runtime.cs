@@ -32,6 +32,7 @@ namespace UnityEngine
         public static void LogWarning(object message) { Log(message); }
         public static void LogError(object message) { if (!Quiet) Console.Error.WriteLine(message); }
         public static void LogError(object message, Object context) { LogError(message); }
+        public static void LogException(Exception exception) { LogError(exception); }
     }
 
     public static partial class PlayerPrefs
