@@ -69,13 +69,14 @@ public static class Host
     }
     public static Text Txt(string name, Transform parent = null) { return Obj(name, parent, typeof(Text)).GetComponent<Text>(); }
 
-    // Gives a component's unset public object fields fresh objects, as a scene would, and its unset arrays empty ones.
-    public static T Fill<T>(T c, Transform parent = null) where T : Component
+    // Gives a component's unset public object fields fresh objects, as a scene would, and its unset arrays empty ones;
+    // the fields named in `leave` stay empty, as the scene leaves those that the script looks up itself while they are null.
+    public static T Fill<T>(T c, Transform parent = null, params string[] leave) where T : Component
     {
         for (Type ty = c.GetType(); ty != null && ty.Assembly != typeof(GameObject).Assembly; ty = ty.BaseType)
             foreach (var f in ty.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
             {
-                if (f.GetValue(c) != null) continue;
+                if (f.GetValue(c) != null || leave.Contains(f.Name)) continue;
                 Type ft = f.FieldType;
                 if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
                 else if (ft == typeof(GameObject)) f.SetValue(c, Obj(f.Name, parent));

@@ -147,13 +147,11 @@ public static class LevelScene
         KayipAlani.gameObject.SetActive(true);
         KayipAlani.KaybetPanel = s.KaybetPanel; KayipAlani.KaybetPanelbg = s.KaybetPanelbg; KayipAlani.ReklamPanel = s.ReklamPanel;
         s.yazilar = new string[6];
-        Host.Fill(s, Ui);
-        // Fields the scripts look up themselves while they are null stay empty, as in the scene: the target, the arrow
-        // tagged `nav` and the Singleton tagged `silinmicek` that going home destroys.
-        s.hedef = null; s.nav = null;
+        // Left empty for the scripts to look up: the target, the arrow tagged `nav` and the Singleton tagged `silinmicek`
+        // that going home destroys.
+        Host.Fill(s, Ui, "hedef", "nav");
         Host.Obj("nav", Hud).tag = "nav";
-        Host.Fill(Bitis, Ui); Host.Fill(BitisBas, Ui);
-        Bitis.silinmicek = BitisBas.silinmicek = null;
+        Host.Fill(Bitis, Ui, "silinmicek"); Host.Fill(BitisBas, Ui, "silinmicek");
 
         var il = Host.Obj("ItemLoader1", Ui).AddComponent<ItemLoader1>();
         il.Txt = new[] { "English", "Turkish", "German", "French", "Spanish", "Russian", "Portuguese", "Italian", "Japanese", "Chinese" };

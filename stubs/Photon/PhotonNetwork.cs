@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using ExitGames.Client.Photon;
 
@@ -163,8 +162,7 @@ public static class PhotonNetwork
             var m = Engine.FindMethod(mb.GetType(), method, null);
             if (m == null) continue;
             // PUN hands a callback's values over as one object[] (e.g. codeAndMsg).
-            try { m.Invoke(mb, m.GetParameters().Length == 0 ? null : new object[] { args }); }
-            catch (TargetInvocationException e) { Debug.LogError(e.InnerException.ToString()); }
+            Engine.CallMethod(mb, m, args);
         }
     }
 }

@@ -156,10 +156,15 @@ namespace UnityEngine
         internal static void Call(MonoBehaviour m, string name)
         {
             var mi = FindMethod(m.GetType(), name, null);
-            if (mi == null || mi.GetParameters().Length != 0) return;
+            if (mi != null && mi.GetParameters().Length == 0) CallMethod(m, mi, null);
+        }
+
+        // Runs a script's message as Unity does: an exception thrown in it is logged and the frame goes on; an IEnumerator
+        // that it returns runs as a coroutine.
+        internal static void CallMethod(MonoBehaviour m, MethodInfo mi, object arg)
+        {
             object r;
-            // As Unity does, an exception thrown in a script's message is logged and the frame goes on.
-            try { r = mi.Invoke(m, null); }
+            try { r = mi.Invoke(m, mi.GetParameters().Length == 0 ? null : new[] { arg }); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); return; }
             if (r is IEnumerator e2) m.StartCoroutine(e2);
         }

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -202,10 +201,7 @@ namespace UnityEngine
                 var mi = Engine.FindMethod(b.GetType(), m, v);
                 if (mi == null) continue;
                 found = true;
-                object r;
-                try { r = mi.Invoke(b, mi.GetParameters().Length == 0 ? null : new[] { v }); }
-                catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException); continue; }
-                if (r is System.Collections.IEnumerator e) b.StartCoroutine(e);
+                Engine.CallMethod(b, mi, v);
             }
             if (!found && o == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + m + " has no receiver on " + name);
         }
