@@ -16,7 +16,7 @@ public class Dump_Kasa_Acma : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        if (transform.localEulerAngles.x < 1)
+        if (transform.localEulerAngles.x < 1 || transform.localEulerAngles.x > 180)
         {
             transform.localEulerAngles = new Vector3(1, transform.localEulerAngles.y, transform.localEulerAngles.z);
             KasaKapa = false;

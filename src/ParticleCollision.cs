@@ -64,6 +64,10 @@ public class ParticleCollision : MonoBehaviour
 
 	private void OnTriggerStay(Collider other)
 	{
+		if (this.nokta == null)
+		{
+			return;
+		}
 		if (other.name == this.nokta.name)
 		{
 			this.sure = true;
@@ -115,6 +119,10 @@ public class ParticleCollision : MonoBehaviour
 
 	private void OnTriggerExit(Collider other)
 	{
+		if (this.nokta == null)
+		{
+			return;
+		}
 		if (other.name == this.nokta.name)
 		{
 			// Unlike the eased rise, drag drops to 0 as soon as the wheel leaves.

@@ -201,8 +201,8 @@ public class bolum_sonu : MonoBehaviour {
 							} else if (PlayerPrefs.GetInt("level") == 7) {
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								PlayerPrefs.SetInt("kazan_gold", 10);
+								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								PlayerPrefs.SetInt("kazanilan", 50000);
 							} else if (PlayerPrefs.GetInt("level") == 8) {
 								PlayerPrefs.SetInt("kazanilan", 55000);
@@ -215,8 +215,8 @@ public class bolum_sonu : MonoBehaviour {
 							} else if (PlayerPrefs.GetInt("level") == 12) {
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								PlayerPrefs.SetInt("kazan_gold", 25);
+								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								PlayerPrefs.SetInt("kazanilan", 120000);
 							} else if (PlayerPrefs.GetInt("level") == 13) {
 								PlayerPrefs.SetInt("kazanilan", 11500);
@@ -229,8 +229,8 @@ public class bolum_sonu : MonoBehaviour {
 							} else if (PlayerPrefs.GetInt("level") == 17) {
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								PlayerPrefs.SetInt("kazan_gold", 8);
+								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								PlayerPrefs.SetInt("kazanilan", 14000);
 							} else if (PlayerPrefs.GetInt("level") == 18) {
 								PlayerPrefs.SetInt("halat_satin_alindi", 1);
@@ -247,8 +247,8 @@ public class bolum_sonu : MonoBehaviour {
 							} else if (PlayerPrefs.GetInt("level") == 21) {
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								PlayerPrefs.SetInt("kazan_gold", 10);
+								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								
 								PlayerPrefs.SetInt("kazanilan", 60000);
 							} else if (PlayerPrefs.GetInt("level") == 22) {
@@ -262,8 +262,8 @@ public class bolum_sonu : MonoBehaviour {
 							} else if (PlayerPrefs.GetInt("level") == 26) {
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								PlayerPrefs.SetInt("kazan_gold", 12);
+								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								
 								PlayerPrefs.SetInt("kazanilan", 95000);
 							} else if (PlayerPrefs.GetInt("level") == 27) {
@@ -277,8 +277,8 @@ public class bolum_sonu : MonoBehaviour {
 							} else if (PlayerPrefs.GetInt("level") == 31) {
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(6).gameObject.SetActive(true);
 								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).gameObject.SetActive(true);
-								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								PlayerPrefs.SetInt("kazan_gold", 20);
+								Camera.main.GetComponent<sahne_ayarlar>().Panel_son.transform.GetChild(1).GetChild(7).GetComponent<Text>().text = PlayerPrefs.GetInt("kazan_gold").ToString(); 
 								
 								PlayerPrefs.SetInt("kazanilan", 123000);
 							} else if (PlayerPrefs.GetInt("level") == 32) {
@@ -430,6 +430,7 @@ public class bolum_sonu : MonoBehaviour {
 							tekrar = true;
 							
 						}
+						break;
 					}
 				}
 				kontrol=false;
@@ -463,8 +464,8 @@ public class bolum_sonu : MonoBehaviour {
 				level_tam = 0;
 				zaman = 0;
 				
-				kazanc = PlayerPrefs.GetInt("kazanilan");
 				PlayerPrefs.SetInt("kazanilan", 1000);
+				kazanc = PlayerPrefs.GetInt("kazanilan");
 				kazanilan = PlayerPrefs.GetInt("Money") + PlayerPrefs.GetInt("kazanilan");
 				PlayerPrefs.SetInt("Money", kazanilan);
 				kontrol=false;

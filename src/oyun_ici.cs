@@ -26,9 +26,11 @@ public class oyun_ici : MonoBehaviour {
 		}
 
 		if (PlayerPrefs.GetInt ("halat_acik") == 0) {
+			Halat = 1f;
 			transform.GetChild (3).GetChild (5).GetChild (1).gameObject.SetActive (false);
 			transform.GetChild (3).GetChild (5).GetChild (0).gameObject.SetActive (true);
 		}else if(PlayerPrefs.GetInt("halat_acik") == 1){
+			Halat = 0f;
 			transform.GetChild (3).GetChild (5).GetChild (1).gameObject.SetActive (true);
 			transform.GetChild (3).GetChild (5).GetChild (0).gameObject.SetActive (false);
 		}

@@ -67,6 +67,7 @@ public class particle_camur : MonoBehaviour {
 
 	void OnTriggerStay(Collider other)
 	{
+		if (nokta == null) return;
 		if (other.name == nokta.name){
 			sure=true;
 			nokta3.transform.parent.parent.parent.GetChild(0).GetComponent<Rigidbody>().drag = Mathf.Lerp(nokta3.transform.parent.parent.parent.GetChild(0).GetComponent<Rigidbody>().drag,9.0f,Time.deltaTime*0.6f);
@@ -111,6 +112,7 @@ public class particle_camur : MonoBehaviour {
 
 	void OnTriggerExit(Collider other)
 	{
+		if (nokta == null) return;
 		if (other.name == nokta.name){
 		nokta3.transform.parent.parent.parent.GetChild(0).GetComponent<Rigidbody>().drag = 0;
 		sure=false;

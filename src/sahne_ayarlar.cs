@@ -1008,7 +1008,7 @@ public class sahne_ayarlar : MonoBehaviour
             Oyun_bitis_bit.transform.rotation = Bitisbit_yeniler[3].transform.rotation;
         }
 
-        bas_deger = UnityEngine.Random.Range(0, 1);
+        bas_deger = UnityEngine.Random.Range(0, 2);
         ek_dorse = false;
 
         if (PlayerPrefs.GetInt("zamana_karsi") == 1)
@@ -1158,7 +1158,7 @@ public class sahne_ayarlar : MonoBehaviour
             Oyun_bitis_bit.transform.rotation = Bitisbit_yeniler[3].transform.rotation;
         }
 
-        bas_deger = UnityEngine.Random.Range(0, 1);
+        bas_deger = UnityEngine.Random.Range(0, 2);
         ek_dorse = false;
 
         if (PlayerPrefs.GetInt("zamana_karsi") == 1)

@@ -711,7 +711,7 @@ public class truckk_yeni : MonoBehaviour {
             }
           }
         }
-      if (!fren) {
+      if (!fren && !Input.GetKey(KeyCode.S)) {
         for (int a = 0; a < reversee.Length; a++) {
           reversee[a].SetActive(false);
         }

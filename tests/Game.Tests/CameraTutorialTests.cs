@@ -106,6 +106,15 @@ public class CameraTutorialTests
     }
 
     [Fact]
+    public void RopeRowsFirstPressTurnsASavedOffRopeOn()
+    {
+        Level(() => PlayerPrefs.SetInt("halat_satin_alindi", 1));
+        Press("HalatSag");
+        Assert.Equal(1, PlayerPrefs.GetInt("halat_acik"));
+        Assert.True(On(LevelScene.OyunIci.transform.GetChild(3).GetChild(5).GetChild(1)));
+    }
+
+    [Fact]
     public void FirstPlayTutorialRunsFromWelcomeThroughCamerasAndFuelCanToTheEnd()
     {
         MenuTests.OpenMenu(() => PlayerPrefs.SetInt("tutorial", 0));

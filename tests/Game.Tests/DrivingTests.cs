@@ -57,6 +57,16 @@ public class DrivingTests
     }
 
     [Fact]
+    public void HoldingTheBrakeKeyLocksTheStillWheelsOfTheManualBox()
+    {
+        var k = Drive(manual: true);
+        Input.Held.Add(KeyCode.S); Engine.RunFrames(2);
+        Assert.All(k.Wheels, w => Assert.Equal(2e9f, w.GetComponent<ConfigurableJoint>().angularXDrive.positionSpring));
+        Input.Held.Clear(); Engine.RunFrames(2);
+        Assert.All(k.Wheels, w => Assert.Equal(0f, w.GetComponent<ConfigurableJoint>().angularXDrive.positionSpring));
+    }
+
+    [Fact]
     public void ManualBoxStepsUpToThirdAndNoFurther()
     {
         var k = Drive(manual: true);

@@ -10,10 +10,10 @@ public class OutcomeTests
     static Collider Body(sahne_ayarlar s) { return s.arac_noktalar[s.arac].Find("Govde").GetComponent<Collider>(); }
     static string Result(sahne_ayarlar s, int i) { return s.Panel_son.transform.GetChild(1).GetChild(i).GetComponent<Text>().text; }
 
-    static sahne_ayarlar Career(int lockk)
+    static sahne_ayarlar Career(int lockk, int level = 3)
     {
         var s = LevelStartTests.StartLevel(() => { PlayerPrefs.SetInt("durum_bas", 1); PlayerPrefs.SetInt("Money", 1000); PlayerPrefs.SetInt("lock", lockk); },
-            "Kariyer", "level_yukleme 3", "DevamEtt", "DevamEtt");
+            "Kariyer", "level_yukleme " + level, "DevamEtt", "DevamEtt");
         Engine.RunSeconds(7f);
         return s;
     }
@@ -63,15 +63,40 @@ public class OutcomeTests
         LevelScene.Bitis.restart();
         Engine.RunSeconds(7f);
         s = LevelScene.Ayarlar;
-        Truck(s).Benzin = 340f;
+        Truck(s).Benzin = 370f;
         LevelScene.Bitis.SendMessage("OnTriggerEnter", Body(s));
-        Assert.Equal(26400 + 1300 + 1000, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(26400 + 1300 + 600, PlayerPrefs.GetInt("Money"));
         Assert.Equal(3, PlayerPrefs.GetInt("lock"));
 
         LevelScene.Bitis.anasayfa();
         Engine.RunFrames(5);
         Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
         Assert.Equal("LEVEL4", MenuScene.Menu.level_yazi.GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void Level0IsPaidOnceAsLevel1AndAGoldLevelShowsTheGoldItGives()
+    {
+        var s = Career(1, 0);
+        LevelScene.Bitis.SendMessage("OnTriggerEnter", Body(s));
+        Assert.Equal(1000 + 1000, PlayerPrefs.GetInt("Money"));
+        Assert.Equal(1, PlayerPrefs.GetInt("lock"));
+
+        s = Career(6, 7);
+        LevelScene.Bitis.SendMessage("OnTriggerEnter", Body(s));
+        Assert.Equal(10, PlayerPrefs.GetInt("Gold"));
+        Assert.Equal("10", Result(s, 7));
+    }
+
+    [Fact]
+    public void FreeModeShowsThe1000ItPays()
+    {
+        var s = LevelStartTests.StartLevel(null, "SerbestMod", "DevamEtt", "DevamEtt");
+        Engine.RunSeconds(7f);
+        (s.bas_deger == 0 ? s.Oyun_bitis_bit : s.Oyun_bitis_bas).SendMessage("OnTriggerEnter", Body(s));
+        Engine.RunSeconds(2f);
+        Assert.Equal(5000 + 1000, PlayerPrefs.GetInt("Money"));
+        Assert.Equal("1000", Result(s, 8));
     }
 
     [Fact]

@@ -135,8 +135,11 @@ public class PropsTests
         var bed = LevelProps.DumpBed(Truck(Vector3.zero).transform, O("Canvas", null).transform);
         Go();
         Assert.Equal(1f, bed.transform.localEulerAngles.x, 3);
+        // At 50 fps and at 20 fps, where the last closing step passes below 0.
+        foreach (float ft in new[] { 0.02f, 0.05f })
         foreach (float end in new[] { 50f, 1f })
         {
+            Engine.FrameTime = ft;
             bed.acilkasaacil();
             Engine.RunSeconds(0.5f);
             Assert.False(bed.BUton.activeSelf);
