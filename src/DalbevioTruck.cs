@@ -15,8 +15,8 @@ public class DalbevioTruck : MonoBehaviour {
 	
 	}
 	
-	// Update is called once per frame
-	void Update () {
+	// FixedUpdate is called once per physics step
+	void FixedUpdate () {
 		// Both axes read -1 to 1, so _power spans -1 to 1 and _steerAng spans -45 to 45 degrees.
 		_power = Input.GetAxis("Vertical");
 		_steerAng = Input.GetAxis("Horizontal") * 45f;
@@ -38,7 +38,7 @@ public class DalbevioTruck : MonoBehaviour {
 
 	void addPower(GameObject wheel) {
 		// Torque is applied about the world X axis, not the wheel's own axle; with _power 0.5 and
-		// _torque 200 the wheel gets 100 about X every frame.
+		// _torque 200 the wheel gets 100 about X every physics step.
 		wheel.GetComponent<Rigidbody>().AddTorque(_power * _torque, 0f, 0f);
 	}
 

@@ -462,6 +462,7 @@ public class pistollar : MonoBehaviour {
 			sol_arka.transform.localPosition = new Vector3(sol_arka.transform.localPosition.x,Mathf.Lerp(sol_arka.transform.localPosition.y,-0.239f,1.4f*Time.deltaTime),sol_arka.transform.localPosition.z); 
 			if(sol_arka.transform.localPosition.y<-0.238f){
 				test4_hareket2x = false;
+				test4_Basla3 = true;
 			}
 		}
 

@@ -86,11 +86,11 @@ public class screenmenu : MonoBehaviour {
 		// Only the first entry is checked, so every entry must be set when it is.
 		if(_joints[0] != null) {
 			for(int i = 0; i < _joints.Length; i++) {
-				// float.Parse throws on text that is not a number, such as an empty or half-typed
-				// field, which ends this call before the later joints are written.
-				_joints[i].GetComponent<Rigidbody>().mass = float.Parse(_textValue[0]);
-				_joints[i].GetComponent<Rigidbody>().angularDrag = float.Parse(_textValue[1]);
-				_joints[i].GetComponent<Rigidbody>().drag = float.Parse(_textValue[2]);
+				// Text that is not a number, such as an empty or half-typed field, leaves that value
+				// as the joint has it.
+				_joints[i].GetComponent<Rigidbody>().mass = sayi(_textValue[0], _joints[i].GetComponent<Rigidbody>().mass);
+				_joints[i].GetComponent<Rigidbody>().angularDrag = sayi(_textValue[1], _joints[i].GetComponent<Rigidbody>().angularDrag);
+				_joints[i].GetComponent<Rigidbody>().drag = sayi(_textValue[2], _joints[i].GetComponent<Rigidbody>().drag);
 
 				// These are structs, so they are copied out, changed and assigned back below;
 				// changing the copy alone leaves the joint untouched.
@@ -101,14 +101,14 @@ public class screenmenu : MonoBehaviour {
 				_limit.limit = _values[0];
 				_joints[i].GetComponent<ConfigurableJoint>().targetPosition = new Vector3(0, _values[1], 0);
 				
-				_ydriv.positionSpring = float.Parse(_textValue[3]);
-				_ydriv.positionDamper = float.Parse(_textValue[4]);
-				_ydriv.maximumForce = float.Parse(_textValue[5]);
+				_ydriv.positionSpring = sayi(_textValue[3], _ydriv.positionSpring);
+				_ydriv.positionDamper = sayi(_textValue[4], _ydriv.positionDamper);
+				_ydriv.maximumForce = sayi(_textValue[5], _ydriv.maximumForce);
 
-				_slimit.spring = float.Parse(_textValue[6]);
-				_slimit.damper = float.Parse(_textValue[7]);
-				_limit.bounciness = float.Parse(_textValue[8]);
-				_limit.contactDistance = float.Parse(_textValue[9]);
+				_slimit.spring = sayi(_textValue[6], _slimit.spring);
+				_slimit.damper = sayi(_textValue[7], _slimit.damper);
+				_limit.bounciness = sayi(_textValue[8], _limit.bounciness);
+				_limit.contactDistance = sayi(_textValue[9], _limit.contactDistance);
 
 				_joints[i].GetComponent<ConfigurableJoint>().linearLimit = _limit;
 				_joints[i].GetComponent<ConfigurableJoint>().linearLimitSpring = _slimit;
@@ -187,6 +187,11 @@ public class screenmenu : MonoBehaviour {
 				_joints[i].GetComponent<ConfigurableJoint>().yDrive = _ydriv;
 			}
 		}
+	}
+
+	float sayi(string metin, float eski) {
+		float deger;
+		return float.TryParse(metin, out deger) ? deger : eski;
 	}
 }
 

@@ -102,7 +102,7 @@ public class sil : MonoBehaviour
             {
                 if (Screen.height / Input.GetTouch(i).position.y > 2.7f)
                 {
-                    eskPos = Input.GetTouch(i).position;
+                    mousPos = Input.GetTouch(i).position;
                 }
             }
             // eskPos ends up in canvas-local coordinates, the same space as yeniPos.

@@ -27,7 +27,7 @@ public class yanson : MonoBehaviour {
                 once = true;
             }
         }
-        transform.GetComponent<Gradient>().StartColor = new Color(255, 255, 255, alpha);
-        transform.GetComponent<Gradient>().EndColor = new Color(105, 105, 105, alpha);
+        transform.GetComponent<Gradient>().StartColor = new Color32(255, 255, 255, (byte)alpha);
+        transform.GetComponent<Gradient>().EndColor = new Color32(105, 105, 105, (byte)alpha);
     }
 }

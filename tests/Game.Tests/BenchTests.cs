@@ -23,6 +23,10 @@ public class BenchTests
         m._joints[1].GetComponent<Rigidbody>().mass = 9f;
         Play(0.02f);
         Assert.Equal(1f, m._joints[1].GetComponent<Rigidbody>().mass);
+        GUI.EditField(0, ""); GUI.EditField(4, "3");
+        Engine.RunFrames(1);
+        Assert.Equal(3f, m._joints[1].GetComponent<ConfigurableJoint>().yDrive.positionDamper);
+        Assert.Equal(1f, m._joints[1].GetComponent<Rigidbody>().mass);
         GUI.EditField(0, "2.5"); GUI.EditField(3, "500"); GUI.MoveSlider(0, 0.3f);
         Engine.PressGUI("save");
         Engine.RunFrames(1);
@@ -98,6 +102,13 @@ public class BenchTests
         Engine.RunSeconds(0.2f);
         Assert.All(buttons, b => Assert.True(b.GetComponent<Button>().enabled));
         Assert.True(p.sol_on.transform.localPosition.y < -0.238f && !p.test1_hareket4);
+        p.SendMessage("test_panel_AC", 4); p.SendMessage("reklami_izle");
+        for (int i = 0; i < 2000 && !p.test4_hareket4; i++) Engine.RunFrames(1);
+        Assert.True(p.test4_hareket4);
+        var r = t._wheels[0].GetComponent<Rigidbody>();
+        r.angularVelocity = Vector3.zero; Engine.FrameTime = 0.01f;
+        Engine.RunFrames(4);
+        Assert.Equal(4f, r.angularVelocity.x, 3);
     }
 
     // (d) on-screen steering wheel
@@ -122,6 +133,10 @@ public class BenchTests
         Assert.Equal(80f, w.toplam, 2);
         Engine.RunSeconds(0.8f);
         Assert.Equal(0f, w.toplam);
+        Input.Touches.Add(new Touch { position = new Vector2(100f, 200f), phase = TouchPhase.Began });
+        w.SendMessage("EmreBas");
+        Touch(200f, 300f);
+        Assert.Equal(90f, w.toplam, 2);
     }
 
     // (e) UI pieces
@@ -161,14 +176,15 @@ public class BenchTests
         Begin();
         var g = Obj("glow", null, typeof(Gradient), typeof(yanson)).GetComponent<Gradient>();
         Play(0.02f);
-        float low = 255f, high = 0f;
+        float low = 1f, high = 0f;
         for (int i = 0; i < 500; i++)
         {
             Engine.RunFrames(1);
             low = Mathf.Min(low, g.StartColor.a);
-            if (low < 3f) high = Mathf.Max(high, g.StartColor.a);
+            if (low < 3f / 255f) high = Mathf.Max(high, g.StartColor.a);
         }
-        Assert.True(high > 250f);
+        Assert.True(high > 250f / 255f);
+        Assert.Equal(105f / 255f, g.EndColor.r, 3);
     }
 
     // (f) camera followers
