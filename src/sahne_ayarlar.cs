@@ -902,31 +902,31 @@ public class sahne_ayarlar : MonoBehaviour
         x = UnityEngine.Random.Range(0, 4);
         if (x == 0)
         {
-            Bas_konum[0].transform.position = Baskonum_yeniler[1].transform.position;
-            Bas_konum[1].transform.position = Bitkonum_yeniler[1].transform.position;
+            Bas_konum[0].transform.position = Baskonum_yeniler[0].transform.position;
+            Bas_konum[1].transform.position = Bitkonum_yeniler[0].transform.position;
 
 
 
-            Bas_konum[0].transform.rotation = Baskonum_yeniler[1].transform.rotation;
-            Bas_konum[1].transform.rotation = Bitkonum_yeniler[1].transform.rotation;
+            Bas_konum[0].transform.rotation = Baskonum_yeniler[0].transform.rotation;
+            Bas_konum[1].transform.rotation = Bitkonum_yeniler[0].transform.rotation;
 
 
 
-            check_bas1.transform.position = Checkbas1_yeni[1].transform.position;
-            check_bas2.transform.position = Checkbas2_yeni[1].transform.position;
-            check_bas1.transform.rotation = Checkbas1_yeni[1].transform.rotation;
-            check_bas2.transform.rotation = Checkbas2_yeni[1].transform.rotation;
-            check_bit2.transform.localPosition = Chechbit2_yeni[1].transform.position;
-            check_bit1.transform.localPosition = Checkbit1_yeni[1].transform.position;
-            check_bit2.transform.rotation = Chechbit2_yeni[1].transform.rotation;
-            check_bit1.transform.rotation = Checkbit1_yeni[1].transform.rotation;
+            check_bas1.transform.position = Checkbas1_yeni[0].transform.position;
+            check_bas2.transform.position = Checkbas2_yeni[0].transform.position;
+            check_bas1.transform.rotation = Checkbas1_yeni[0].transform.rotation;
+            check_bas2.transform.rotation = Checkbas2_yeni[0].transform.rotation;
+            check_bit2.transform.localPosition = Chechbit2_yeni[0].transform.position;
+            check_bit1.transform.localPosition = Checkbit1_yeni[0].transform.position;
+            check_bit2.transform.rotation = Chechbit2_yeni[0].transform.rotation;
+            check_bit1.transform.rotation = Checkbit1_yeni[0].transform.rotation;
 
-            Oyun_bitis_bas.transform.localPosition = Bitisbas_yeniler[1].transform.position;
-            Oyun_bitis_bit.transform.localPosition = Bitisbit_yeniler[1].transform.position;
+            Oyun_bitis_bas.transform.localPosition = Bitisbas_yeniler[0].transform.position;
+            Oyun_bitis_bit.transform.localPosition = Bitisbit_yeniler[0].transform.position;
 
 
-            Oyun_bitis_bas.transform.rotation = Bitisbas_yeniler[1].transform.rotation;
-            Oyun_bitis_bit.transform.rotation = Bitisbit_yeniler[1].transform.rotation;
+            Oyun_bitis_bas.transform.rotation = Bitisbas_yeniler[0].transform.rotation;
+            Oyun_bitis_bit.transform.rotation = Bitisbit_yeniler[0].transform.rotation;
         }
         if (x == 1)
         {
@@ -1052,31 +1052,31 @@ public class sahne_ayarlar : MonoBehaviour
         x = UnityEngine.Random.Range(0, 4);
         if (x == 0)
         {
-            Bas_konum[0].transform.position = Baskonum_yeniler[1].transform.position;
-            Bas_konum[1].transform.position = Bitkonum_yeniler[1].transform.position;
+            Bas_konum[0].transform.position = Baskonum_yeniler[0].transform.position;
+            Bas_konum[1].transform.position = Bitkonum_yeniler[0].transform.position;
 
 
 
-            Bas_konum[0].transform.rotation = Baskonum_yeniler[1].transform.rotation;
-            Bas_konum[1].transform.rotation = Bitkonum_yeniler[1].transform.rotation;
+            Bas_konum[0].transform.rotation = Baskonum_yeniler[0].transform.rotation;
+            Bas_konum[1].transform.rotation = Bitkonum_yeniler[0].transform.rotation;
 
 
 
-            check_bas1.transform.position = Checkbas1_yeni[1].transform.position;
-            check_bas2.transform.position = Checkbas2_yeni[1].transform.position;
-            check_bas1.transform.rotation = Checkbas1_yeni[1].transform.rotation;
-            check_bas2.transform.rotation = Checkbas2_yeni[1].transform.rotation;
-            check_bit2.transform.localPosition = Chechbit2_yeni[1].transform.position;
-            check_bit1.transform.localPosition = Checkbit1_yeni[1].transform.position;
-            check_bit2.transform.rotation = Chechbit2_yeni[1].transform.rotation;
-            check_bit1.transform.rotation = Checkbit1_yeni[1].transform.rotation;
+            check_bas1.transform.position = Checkbas1_yeni[0].transform.position;
+            check_bas2.transform.position = Checkbas2_yeni[0].transform.position;
+            check_bas1.transform.rotation = Checkbas1_yeni[0].transform.rotation;
+            check_bas2.transform.rotation = Checkbas2_yeni[0].transform.rotation;
+            check_bit2.transform.localPosition = Chechbit2_yeni[0].transform.position;
+            check_bit1.transform.localPosition = Checkbit1_yeni[0].transform.position;
+            check_bit2.transform.rotation = Chechbit2_yeni[0].transform.rotation;
+            check_bit1.transform.rotation = Checkbit1_yeni[0].transform.rotation;
 
-            Oyun_bitis_bas.transform.localPosition = Bitisbas_yeniler[1].transform.position;
-            Oyun_bitis_bit.transform.localPosition = Bitisbit_yeniler[1].transform.position;
+            Oyun_bitis_bas.transform.localPosition = Bitisbas_yeniler[0].transform.position;
+            Oyun_bitis_bit.transform.localPosition = Bitisbit_yeniler[0].transform.position;
 
 
-            Oyun_bitis_bas.transform.rotation = Bitisbas_yeniler[1].transform.rotation;
-            Oyun_bitis_bit.transform.rotation = Bitisbit_yeniler[1].transform.rotation;
+            Oyun_bitis_bas.transform.rotation = Bitisbas_yeniler[0].transform.rotation;
+            Oyun_bitis_bit.transform.rotation = Bitisbit_yeniler[0].transform.rotation;
         }
         if (x == 1)
         {

@@ -76,11 +76,12 @@ public class CameraTutorialTests
         Assert.Equal(0f, Vector3.Distance(began, cam.transform.position), 3);
 
         var body = car.GetChild(0).GetChild(2).GetComponent<Collider>();
+        float distance = orbit.Distance;
         LevelCameras.Zone.SendMessage("OnTriggerEnter", body); Engine.RunFrames(2);
         Assert.Equal((20f, 90f, 16f), (orbit.rotx, orbit.roty, orbit.Distance));
         Assert.Equal(16f, Vector3.Distance(cam.transform.position, car.position), 2);
         LevelCameras.Zone.SendMessage("OnTriggerExit", body); Engine.RunFrames(2);
-        Assert.Equal((40f, 0f, 0f), (orbit.rotx, orbit.roty, orbit.rotz));
+        Assert.Equal((40f, 0f, 0f, distance), (orbit.rotx, orbit.roty, orbit.rotz, orbit.Distance));
     }
 
     [Fact]

@@ -63,6 +63,20 @@ public class LevelStartTests
     }
 
     [Fact]
+    public void TimeTrialStartsOnTheRolledRouteRoute0Included()
+    {
+        // The route is rolled at random: seeds until route 0 comes up, each start checked against its own route.
+        int x = -1;
+        for (int seed = 1; seed < 20 && x != 0; seed++)
+        {
+            var s = StartLevel(() => Random.InitState(seed), "ZamanaKarsi", "Normal", "DevamEtt", "DevamEtt");
+            x = s.x;
+            Assert.Equal(s.Baskonum_yeniler[x].position, s.Bas_konum[0].position);
+        }
+        Assert.Equal(0, x);
+    }
+
+    [Fact]
     public void BoughtPowerAndSuspensionTiersReachTheTruck()
     {
         // Truck 0 of the level reads the garage slot 2 (sahne_ayarlar.yukseltmeleri_ekle); suspension tier 1 only.
