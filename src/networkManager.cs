@@ -52,6 +52,7 @@ public class networkManager : Photon.MonoBehaviour
 		PhotonNetwork.Disconnect ();
         gameType = "quickRace";
         joinlobby = true;
+        creat = false;
         PhotonNetwork.automaticallySyncScene = true;
 		PhotonNetwork.ConnectUsingSettings ("1.0");
 		StartCoroutine ("UpdateConnectionString");
@@ -63,6 +64,12 @@ public class networkManager : Photon.MonoBehaviour
 	{
 		PhotonNetwork.JoinLobby();
 
+	}
+
+	// A mode chosen while connected: its connect was refused while the disconnect went on, so connect now.
+	void OnDisconnectedFromPhoton()
+	{
+		if(joinlobby)PhotonNetwork.ConnectUsingSettings ("1.0");
 	}
 
 	IEnumerator UpdateConnectionString()
@@ -140,13 +147,13 @@ public class networkManager : Photon.MonoBehaviour
 			
 		if (gameType == "vs")
 		{
-			vsJoin ();
 			creat = true;
+			vsJoin ();
 		}
 		else
 		{
-			qtJoin ();
 			creat = true; 
+			qtJoin ();
 		}
 
 
@@ -182,6 +189,7 @@ public class networkManager : Photon.MonoBehaviour
 		gameType = "tournement";
 		playerLevel = 1;
 		joinlobby = true;
+		creat = false;
 
         PhotonNetwork.automaticallySyncScene = true;
 		PhotonNetwork.ConnectUsingSettings("1.0"); //Connect to the Photoncloud with version 1
@@ -195,6 +203,7 @@ public class networkManager : Photon.MonoBehaviour
 		gameType = "tournement";
 		playerLevel = 2;
 		joinlobby = true;
+		creat = false;
 
         PhotonNetwork.automaticallySyncScene = true;
 		PhotonNetwork.ConnectUsingSettings("1.0"); //Connect to the Photoncloud with version 1
@@ -208,6 +217,7 @@ public class networkManager : Photon.MonoBehaviour
 		gameType = "tournement";
 		playerLevel = 3;
 		joinlobby = true;
+		creat = false;
 
         PhotonNetwork.automaticallySyncScene = true;
 		PhotonNetwork.ConnectUsingSettings("1.0"); //Connect to the Photoncloud with version 1
@@ -218,6 +228,7 @@ public class networkManager : Photon.MonoBehaviour
 	{
 		PhotonNetwork.Disconnect ();
         gameType = "vs";
+        joinlobby = true;
 
         PhotonNetwork.automaticallySyncScene = true;
         PhotonNetwork.ConnectUsingSettings("1.0"); //Connect to the Photoncloud with version 1
@@ -227,8 +238,8 @@ public class networkManager : Photon.MonoBehaviour
 	// 조인 .... 
 	public void vsJoinOrCreate ()
 	{
-		vsJoin ();
 		creat = false;
+		vsJoin ();
 		say = 0;
 		
 

@@ -262,7 +262,7 @@ public class positionAndRotation :Photon.MonoBehaviour {
 				// reports its pose.
 				if(deg){
 					transform.position = new Vector3(-3,0,0);
-					transform.rotation = new Quaternion(0,0,0,0);
+					transform.rotation = Quaternion.identity;
 
 					deg = false;
 				}

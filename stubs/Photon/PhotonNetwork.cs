@@ -40,7 +40,11 @@ public static class PhotonNetwork
 
     public static bool ConnectUsingSettings(string gameVersion)
     {
-        if (connectionStateDetailed != ClientState.PeerCreated && connectionStateDetailed != ClientState.Disconnected) return false;
+        if (connectionStateDetailed != ClientState.PeerCreated && connectionStateDetailed != ClientState.Disconnected)
+        {
+            Debug.LogWarning("ConnectUsingSettings() failed. Can only connect while in state 'Disconnected'. Current state: " + connectionStateDetailed);
+            return false;
+        }
         connectionStateDetailed = ClientState.ConnectingToMasterserver;
         Later(() =>
         {
@@ -107,17 +111,20 @@ public static class PhotonNetwork
         Send("OnJoinedRoom");
     }
 
+    // As PUN's, asynchronous: the state is Disconnecting (a Connect is refused) until the server's answer.
     public static void Disconnect()
     {
+        if (connectionStateDetailed == ClientState.Disconnecting) return;
         pending.Clear();
         epoch++;
         if (connectionStateDetailed == ClientState.PeerCreated || connectionStateDetailed == ClientState.Disconnected) return;
         bool wasInRoom = inRoom;
         if (wasInRoom && --room.playerCount <= 0) rooms.Remove(room);
         room = null; inLobby = false; player.ID = -1;
-        connectionStateDetailed = ClientState.Disconnected;
+        connectionStateDetailed = ClientState.Disconnecting;
         Later(() =>
         {
+            connectionStateDetailed = ClientState.Disconnected;
             if (wasInRoom) Send("OnLeftRoom");
             Send("OnDisconnectedFromPhoton");
         });

@@ -80,6 +80,25 @@ public class MultiplayerTests
         InRace(false);
     }
 
+    // A wrong password: no room matches and the create fails, the friend's room having that name. The next search
+    // (while still connected) joins.
+    [Theory]
+    [InlineData("ArkadasinlaOyunFonk", "vsJoinOrCreate", "oda")]
+    [InlineData("HizliOyunFonk", "quickRace", "q")]
+    public void AfterACreateFailsTheNextSearchJoinsTheMatchingRoom(string tab, string button, string room)
+    {
+        var net = Menu(("oda", Props("MO", "vs", "PA", "1111", "VS", "oda")), ("q", Props("MO", "quickRace", "LV", 0)));
+        Press("ArkadasinlaOyunFonk", "vs");
+        net.roomName.text = "oda"; net.password.text = "2222";
+        Press("odaadi", "sifre", "vsJoinOrCreate");
+        Assert.False(PhotonNetwork.inRoom);
+        net.password.text = "1111";
+        Press("sifre", tab, button);
+        Engine.RunSeconds(1);
+        InRace(false);
+        Assert.Equal(room, PhotonNetwork.room.name);
+    }
+
     // One client in the race: as master when no room is listed, else joining the listed one.
     static void Race(bool master)
     {
@@ -117,6 +136,7 @@ public class MultiplayerTests
         Assert.False(copy.kazandim);
         object[] master = Write(MultiScene.Own);
         Assert.Equal(new Vector3(-3, 0, 0), (Vector3)master[0]);
+        Assert.Equal(Quaternion.identity, (Quaternion)master[1]);
         Assert.Equal("Oyuncu", master[2]);
         Assert.False((bool)master[3]);
         float before = Vector3.Distance(copy.transform.position, new Vector3(2, 0, 30));
