@@ -352,8 +352,11 @@ public class sticker : MonoBehaviour
     }
     public void sag()
     {
-        // Ownership is checked for x before it advances, so the check and the shown sticker match.
-        // x then wraps from 4 back to 0.
+        // x advances first and wraps from 4 back to 0, so it is the shown sticker, and the ownership
+        // check and the shown sticker match.
+        x += 1;
+        if (x == 5)
+        x = 0;
         if (PlayerPrefs.GetInt(arac_deger.ToString() + x + "stick") == 1)
         {
             buy_panel.SetActive(false);
@@ -369,12 +372,16 @@ public class sticker : MonoBehaviour
         }
 
         stick.GetChild(x).gameObject.SetActive(true);
-        x += 1;
-        if (x == 5)
-        x = 0;
     }
     public void sol()
     {
+        x -= 1;
+        // Stepping left from 0 wraps x around to 4.
+        if (x == -1)
+        {
+            x = 4;
+
+        }
         if (PlayerPrefs.GetInt(arac_deger.ToString() + x  + "stick") == 1)
         {
             buy_panel.SetActive(false);
@@ -389,13 +396,6 @@ public class sticker : MonoBehaviour
         }
 
         stick.GetChild(x).gameObject.SetActive(true);
-        x -= 1;
-        // Stepping left from 0 wraps x around to 4.
-        if (x == -1)
-        {
-            x = 4;
-
-        }
     }
     public void sticker_ac_kapat()
     {
@@ -405,7 +405,7 @@ public class sticker : MonoBehaviour
             {
                 for (int b = 0; b < araclar.Length; b++)
                 {
-                    araclar[b].transform.GetChild(0).GetChild(2).GetChild(i).gameObject.SetActive(true);
+                    araclar[arac_deger].transform.GetChild(0).GetChild(2).GetChild(i).gameObject.SetActive(true);
                 }
             }
         }

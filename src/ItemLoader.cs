@@ -313,6 +313,7 @@ public class ItemLoader : MonoBehaviour {
 			}
 			PlayerPrefs.SetInt("emrex" , 1);
 		}
+		Dgr = PlayerPrefs.GetInt("dil");
 		MainMeni.GetComponent<mainMenu1>().dil_buton.GetComponent<Image>().sprite = MainMeni.GetComponent<mainMenu1>().dil[PlayerPrefs.GetInt("dil")];
 		for(int i = 0; i < Txt.Length ; i++){
 			if(PlayerPrefs.GetInt("dil") == i){

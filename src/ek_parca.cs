@@ -54,6 +54,11 @@ public class ek_parca : MonoBehaviour
     }
     public void sag()
     {
+        x++;
+        if (x == 5)
+        {
+            x = 0;
+        }
         if (PlayerPrefs.GetInt(arac_deger.ToString() + x + "ek_parca") == 1)
         {
             buy_panel.SetActive(false);
@@ -67,14 +72,14 @@ public class ek_parca : MonoBehaviour
             stick.GetChild(a).gameObject.SetActive(false);
         }
         stick.GetChild(x).gameObject.SetActive(true);
-        x++;
-        if (x == 5)
-        {
-            x = 0;
-        }
     }
     public void sol()
     {
+        x--;
+        if (x == -1)
+        {
+            x = 4;
+        }
         if (PlayerPrefs.GetInt(arac_deger.ToString() + x + "ek_parca") == 1)
         {
             buy_panel.SetActive(false);
@@ -89,11 +94,6 @@ public class ek_parca : MonoBehaviour
         }
 
         stick.GetChild(x).gameObject.SetActive(true);
-        x--;
-        if (x == -1)
-        {
-            x = 4;
-        }
     }
     public void sticker_ac_kapat()
     {
@@ -103,7 +103,7 @@ public class ek_parca : MonoBehaviour
             {
                 for (int b = 0; b < araclar.Length; b++)
                 {
-                    araclar[b].transform.GetChild(0).GetChild(3).GetChild(a).gameObject.SetActive(true);
+                    araclar[arac_deger].transform.GetChild(0).GetChild(3).GetChild(a).gameObject.SetActive(true);
                 }
             }
         }

@@ -186,6 +186,7 @@ public class mainMenu1 : MonoBehaviour {
 			PlayerPrefs.SetInt ("teksef",1);
 		}
 		dil_deg = PlayerPrefs.GetInt ("dil");
+		i = PlayerPrefs.GetInt ("kontrol");
 		if(PlayerPrefs.GetInt("kontrol")==0){
 			kontrol_obje.GetChild (0).gameObject.SetActive (true);
 			kontrol_obje.GetChild (1).gameObject.SetActive (false);
@@ -551,6 +552,7 @@ public class mainMenu1 : MonoBehaviour {
 	public void Resetonay()
 	{
 		PlayerPrefs.DeleteAll();
+        Destroy(silinmicek.gameObject);
 		panel_reset_onay.gameObject.SetActive (false);
 		bg_panel_reset_onay.transform.position = outSide.position;
 		panel_reset_onay.transform.position = outSide.position;
@@ -1543,7 +1545,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1572,7 +1574,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1601,7 +1603,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1637,7 +1639,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1666,7 +1668,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1695,7 +1697,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1731,7 +1733,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1760,7 +1762,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1789,7 +1791,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1827,7 +1829,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1857,7 +1859,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1887,7 +1889,7 @@ public class mainMenu1 : MonoBehaviour {
 				} else if (mevcut >70000 && mevcut <= 150000) {
 					toplam_para = 150000;
 					cevrilmis = xpyuzel.GetComponent<Text> ().text;
-				} else if (mevcut >15000 && mevcut < 750000) {
+				} else if (mevcut >150000) {
 					toplam_para = 750000;
 					cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 				}
@@ -1958,7 +1960,7 @@ public class mainMenu1 : MonoBehaviour {
 			} else if (mevcut >70000 && mevcut <= 150000) {
 				toplam_para = 150000;
 				cevrilmis = xpyuzel.GetComponent<Text> ().text;
-			} else if (mevcut >15000 && mevcut < 750000) {
+			} else if (mevcut >150000) {
 				toplam_para = 750000;
 				cevrilmis = xpyediyuz.GetComponent<Text> ().text;
 			}
@@ -1992,7 +1994,7 @@ public class mainMenu1 : MonoBehaviour {
 				panel_uyari.SetActive (false);
 				panel_satin_alindi.gameObject.SetActive (true);
 				PlayerPrefs.SetInt ("varsayilan", 2);
-				PlayerPrefs.SetInt ("arac_no", 1);
+				PlayerPrefs.SetInt ("arac_no", 2);
 				Saggg ();
 				Solll ();
 			} else {
@@ -2017,7 +2019,7 @@ public class mainMenu1 : MonoBehaviour {
 				satin_alindi = true;
 				panel_satin_alindi.gameObject.SetActive (true);
 				PlayerPrefs.SetInt ("varsayilan", 5);
-				PlayerPrefs.SetInt ("arac_no", 7);
+				PlayerPrefs.SetInt ("arac_no", 5);
 				Saggg ();
 				Solll ();
 			} else {
@@ -2362,7 +2364,7 @@ public class mainMenu1 : MonoBehaviour {
 		PlayerPrefs.SetInt ("kontrol",0);
 		PlayerPrefs.SetInt ("anti",0);
 		PlayerPrefs.SetInt ("golge",0);
-		PlayerPrefs.SetInt ("kamera_mesafe",2);
+		PlayerPrefs.SetInt ("kamera_mesafe",0);
 		PlayerPrefs.SetInt ("Titresim",0);
 		PlayerPrefs.SetInt ("Particles",0);
 	}
@@ -2386,29 +2388,30 @@ public class mainMenu1 : MonoBehaviour {
 		}
 		//shadow distance 0 deki 10,20 degisebilir
 		if (kontrol_obje_golge.GetChild (0).gameObject.activeSelf) {
-			QualitySettings.shadowDistance = 0;
 			QualitySettings.SetQualityLevel (0);
+			QualitySettings.shadowDistance = 0;
 			PlayerPrefs.SetInt ("Quality",0);
 			PlayerPrefs.SetInt ("golge",0);
 		}
 		if (kontrol_obje_golge.GetChild (1).gameObject.activeSelf) {
-			QualitySettings.shadowDistance = 10;
 			PlayerPrefs.SetInt ("Quality",2);
 			QualitySettings.SetQualityLevel (2);
+			QualitySettings.shadowDistance = 10;
 			PlayerPrefs.SetInt ("golge",1);
 		}
 		if (kontrol_obje_golge.GetChild (2).gameObject.activeSelf) {
-			QualitySettings.shadowDistance = 20;
 			PlayerPrefs.SetInt ("Quality",2);
 			QualitySettings.SetQualityLevel (2);
+			QualitySettings.shadowDistance = 20;
 			PlayerPrefs.SetInt ("golge",2);
 		}
 		if (kontrol_obje_golge.GetChild (3).gameObject.activeSelf) {
-			QualitySettings.shadowDistance = 25;
 			QualitySettings.SetQualityLevel (3);
+			QualitySettings.shadowDistance = 25;
 			PlayerPrefs.SetInt ("Quality",3);
 			PlayerPrefs.SetInt ("golge",3);
 		}
+		QualitySettings.antiAliasing = PlayerPrefs.GetInt ("anti");
 		if (kontrol_kamera_mesafe.GetChild (0).gameObject.activeSelf) {
 			PlayerPrefs.SetInt ("kamera_mesafe",0);
 		}
@@ -2475,7 +2478,6 @@ public class mainMenu1 : MonoBehaviour {
 	#endregion
 	public void reset_profile(){
 		PlayerPrefs.SetInt("hatakaldir",1);
-        Destroy(silinmicek.gameObject, 0.2f);
         panel_reset_onay.gameObject.SetActive (true);
 		bg_panel_reset_onay.transform.position = inside.position;
 		panel_reset_onay.transform.position = inside.position;

@@ -210,6 +210,11 @@ public class teker_degis : MonoBehaviour {
 			}
 		}
 		
+		for(int i = 0; i < 4; i++) {
+			for(int k = 0; k < 4; k++) {
+				oyun_araclar[arac_deg].transform.GetChild(1).GetChild(k).GetChild(i + 1).gameObject.SetActive(false);
+			}
+		}
 		for(int k = 0; k < 4; k++) {
 			oyun_araclar[arac_deg].transform.GetChild(1).GetChild(k).GetChild(PlayerPrefs.GetInt("teker_varsayilan")).gameObject.SetActive(true);
 		}

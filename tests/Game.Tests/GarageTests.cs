@@ -60,7 +60,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void GoldBuysTruck2For200()
+    public void GoldBuysTruck2For200AndTruck5For2000AndTheLevelTakesThem()
     {
         var m = Open(gold: 250);
         m.OtherTrucks(); m.Saggg(); m.Saggg();
@@ -68,8 +68,14 @@ public class GarageTests
         Assert.Equal(50, PlayerPrefs.GetInt("Gold"));
         Assert.Equal(1, PlayerPrefs.GetInt("Truck2"));
         Assert.Equal(2, PlayerPrefs.GetInt("varsayilan"));
+        Assert.Equal(2, PlayerPrefs.GetInt("arac_no"));
         m.SatinAl_gold();
         Assert.Equal(50, PlayerPrefs.GetInt("Gold"));
+        PlayerPrefs.SetInt("Gold", 2000);
+        while (m.SuAnkiDeger != 5) m.Saggg();
+        m.SatinAl_gold();
+        Assert.Equal(1, PlayerPrefs.GetInt("Truck5"));
+        Assert.Equal(5, PlayerPrefs.GetInt("arac_no"));
     }
 
     [Fact]
@@ -137,19 +143,22 @@ public class GarageTests
         Assert.True(td.buton.activeSelf);
         td.teker_satin_al();
         Assert.Equal(1, PlayerPrefs.GetInt("04"));
+        Assert.True(Rim(td.oyun_araclar[4], 1));
         Assert.True(td.varsayilan_buton.activeSelf);
         td.varsayilan();
         Assert.Equal(4, PlayerPrefs.GetInt("teker_varsayilan"));
-        Assert.True(Rim(td.oyun_araclar[0], 4));
+        Assert.True(Rim(td.oyun_araclar[0], 4) && !Rim(td.oyun_araclar[0], 3));
     }
 
     [Fact]
-    public void StickerBuyAndAGarageWithAStickerOwnedOnAHigherTruckStarts()
+    public void StickerRightThenLeftComesBackAndBuysAndAGarageWithAStickerOwnedOnAHigherTruckStarts()
     {
         var m = Open(1000);
         var s = m.stick_panel.GetComponent<sticker>();
-        s.sag();
+        var e = m.stick_panel.GetComponent<ek_parca>();
+        s.sag(); s.sol(); e.sag(); e.sol();
         Assert.True(s.araclar[0].transform.GetChild(0).GetChild(2).GetChild(0).gameObject.activeSelf && s.buy_panel.activeSelf);
+        Assert.True(e.araclar[0].transform.GetChild(0).GetChild(3).GetChild(0).gameObject.activeSelf);
         s.sticker_buy();
         Assert.Equal(1, PlayerPrefs.GetInt("00stick"));
 

@@ -39,6 +39,7 @@ public class SettingsTests
         m.gelismis(0); m.antialiasing(0); m.antialiasing(0); m.golge_ayar(1); m.kamera_mesafe(0); m.particles_fonk(0); m.titresim_fonk(0);
         m.kaydet_gelismis();
         Assert.Equal(4, QualitySettings.antiAliasing);
+        Assert.Equal(25f, QualitySettings.shadowDistance);
         Assert.Equal(3, PlayerPrefs.GetInt("Quality"));
         m = Reopen();
         m.Advancced();

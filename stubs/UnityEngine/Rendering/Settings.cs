@@ -31,17 +31,21 @@ namespace UnityEngine
         static RenderSettings() { ResetStatics(); }
     }
 
+    // As in Unity, antiAliasing and shadowDistance belong to the current quality level, so SetQualityLevel brings the
+    // new level's values (a new project's levels, Very Low to Ultra).
     public static class QualitySettings
     {
         const int Levels = 6;
         static int level;
-        public static int antiAliasing;
-        public static float shadowDistance;
+        static int[] aa;
+        static float[] shadow;
+        public static int antiAliasing { get { return aa[level]; } set { aa[level] = value; } }
+        public static float shadowDistance { get { return shadow[level]; } set { shadow[level] = value; } }
 
         public static int GetQualityLevel() { return level; }
         public static void SetQualityLevel(int index) { level = Mathf.Clamp(index, 0, Levels - 1); }
 
-        static void ResetStatics() { level = Levels - 1; antiAliasing = 0; shadowDistance = 150f; }
+        static void ResetStatics() { level = Levels - 1; aa = new[] { 0, 0, 0, 2, 4, 4 }; shadow = new[] { 15f, 20f, 20f, 40f, 70f, 150f }; }
         static QualitySettings() { ResetStatics(); }
     }
 
