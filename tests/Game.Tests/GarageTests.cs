@@ -161,6 +161,8 @@ public class GarageTests
         Assert.True(e.araclar[0].transform.GetChild(0).GetChild(3).GetChild(0).gameObject.activeSelf);
         s.sticker_buy();
         Assert.Equal(1, PlayerPrefs.GetInt("00stick"));
+        s.sticker_ac_kapat();
+        Assert.False(s.araclar[1].transform.GetChild(0).GetChild(2).GetChild(0).gameObject.activeSelf);
 
         var open = Task.Run(() => Open(more: () => { PlayerPrefs.SetInt("31stick", 1); PlayerPrefs.SetInt("31ek_parca", 1); }));
         Assert.True(open.Wait(10000));

@@ -63,17 +63,17 @@ public class LevelStartTests
     }
 
     [Fact]
-    public void TimeTrialStartsOnTheRolledRouteRoute0Included()
+    public void TimeTrialStartsOnTheRolledRouteAndDirectionRoute0AndReverseIncluded()
     {
-        // The route is rolled at random: seeds until route 0 comes up, each start checked against its own route.
-        int x = -1;
-        for (int seed = 1; seed < 20 && x != 0; seed++)
+        // Route and direction are rolled at random: seeds until route 0 and the reverse start have come up.
+        bool route0 = false, reverse = false;
+        for (int seed = 1; seed < 20 && !(route0 && reverse); seed++)
         {
             var s = StartLevel(() => Random.InitState(seed), "ZamanaKarsi", "Normal", "DevamEtt", "DevamEtt");
-            x = s.x;
-            Assert.Equal(s.Baskonum_yeniler[x].position, s.Bas_konum[0].position);
+            Assert.Equal(s.Baskonum_yeniler[s.x].position, s.Bas_konum[0].position);
+            route0 |= s.x == 0; reverse |= s.bas_deger == 1;
         }
-        Assert.Equal(0, x);
+        Assert.True(route0 && reverse);
     }
 
     [Fact]

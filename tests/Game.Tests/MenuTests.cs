@@ -48,6 +48,9 @@ public class MenuTests
     public void ResetProfileWithTheGarageRunningBringsTheMenuBackAtTheStart()
     {
         var m = OpenMenu();
+        m.reset_profile(); m.OnayBack();
+        Engine.RunSeconds(0.5f);
+        Assert.False(TruckRig.Rig == null);
         foreach (var b in new[] { "xp750", "reset_profile" }) Host.Send(b);
         Engine.RunSeconds(0.5f);
         Host.Send("Resetonay");

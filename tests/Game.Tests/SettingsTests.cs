@@ -49,6 +49,10 @@ public class SettingsTests
         Assert.False(Shown(m.kontrol_obje_anti, 0) || Shown(m.kontrol_kamera_particles, 0) || Shown(m.kontrol_kamera_titresim, 0));
         Assert.Equal(1, PlayerPrefs.GetInt("kontrol"));
         Assert.Equal(1, PlayerPrefs.GetInt("kamera_mesafe"));
+        m.gelismis(0);
+        Assert.Equal(2, PlayerPrefs.GetInt("kontrol"));
+        m.reset_gelismis();
+        Assert.True(Shown(m.kontrol_kamera_mesafe, 0) && PlayerPrefs.GetInt("kamera_mesafe") == 0);
     }
 
     [Fact]
@@ -68,6 +72,8 @@ public class SettingsTests
         Assert.Equal("Turkce", m.dil_buton.GetComponent<Image>().sprite.name);
         Reopen();
         Assert.Equal("Titreşim", Loader().Titresim.text);
+        Loader().Tiklandi();
+        Assert.Equal(2, Loader().Dgr);
 
         m = MenuTests.OpenMenu(() => Application.systemLanguage = SystemLanguage.Turkish);
         Assert.Equal("Kariyer", m.Kariyer_);
