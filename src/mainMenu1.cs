@@ -186,7 +186,7 @@ public class mainMenu1 : MonoBehaviour {
 			PlayerPrefs.SetInt ("teksef",1);
 		}
 		dil_deg = PlayerPrefs.GetInt ("dil");
-		i = PlayerPrefs.GetInt ("kontrol");
+		kontrol_deg = PlayerPrefs.GetInt ("kontrol");
 		if(PlayerPrefs.GetInt("kontrol")==0){
 			kontrol_obje.GetChild (0).gameObject.SetActive (true);
 			kontrol_obje.GetChild (1).gameObject.SetActive (false);
@@ -2096,39 +2096,39 @@ public class mainMenu1 : MonoBehaviour {
 	#region Kontrol Ayarları
 	//control settings
 	public Transform kontrol_obje;
-	int i;
+	int kontrol_deg;
 	public void gelismis(int j) {
 		if (j == 0) {
-			if (i != 2) {
-				i++;
+			if (kontrol_deg != 2) {
+				kontrol_deg++;
 			} else {
-				i = 0;
+				kontrol_deg = 0;
 			}
 		}
 		if (j == 1) {
-			if (i != 0) {
-				i--;
+			if (kontrol_deg != 0) {
+				kontrol_deg--;
 			} else {
-				i = 2;
+				kontrol_deg = 2;
 			}
 		}
 
 
-		if (i == 0) {
+		if (kontrol_deg == 0) {
 			kontrol_obje.GetChild (0).gameObject.SetActive (true);
 			kontrol_obje.GetChild (1).gameObject.SetActive (false);
 			kontrol_obje.GetChild (2).gameObject.SetActive (false);
 			PlayerPrefs.SetInt ("kontrol",0);
 
 		}
-		if (i == 1) {
+		if (kontrol_deg == 1) {
 			kontrol_obje.GetChild (0).gameObject.SetActive (false);
 			kontrol_obje.GetChild (1).gameObject.SetActive (true);
 			kontrol_obje.GetChild (2).gameObject.SetActive (false);
 			PlayerPrefs.SetInt ("kontrol",1);
 
 		}
-		if (i == 2) {
+		if (kontrol_deg == 2) {
 			kontrol_obje.GetChild (0).gameObject.SetActive (false);
 			kontrol_obje.GetChild (1).gameObject.SetActive (false);
 			kontrol_obje.GetChild (2).gameObject.SetActive (true);
@@ -2354,7 +2354,7 @@ public class mainMenu1 : MonoBehaviour {
 
 
 
-		i = 0;
+		kontrol_deg = 0;
 		anti_deg = 0;
 		golge = 0;
 		mesafe = 0;
