@@ -1933,8 +1933,7 @@ public class mainMenu1 : MonoBehaviour {
 				PlayerPrefs.SetInt ("varsayilan", 6);
 				PlayerPrefs.SetInt ("arac_no", 6);
 			}
-			int guc_para = PlayerPrefs.GetInt ("Money") - Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().money;
-			PlayerPrefs.SetInt ("Money", guc_para);
+			PlayerPrefs.SetInt ("Money", PlayerPrefs.GetInt ("Money") - Araclar.GetChild (SuAnkiDeger).GetComponent<specifications> ().money);
 			bg_panel_satin_alindi.transform.position = inside.position;
 			panel_satin_alindi.transform.position = inside.position;
 			satin_alindi = true;
@@ -1982,8 +1981,7 @@ public class mainMenu1 : MonoBehaviour {
 		panel_uyari.SetActive (true);
 		if (SuAnkiDeger == 2) {
 			if (PlayerPrefs.GetInt ("Gold") - 200 >= 0) {
-				int yonet = PlayerPrefs.GetInt ("Gold") - 200;
-				PlayerPrefs.SetInt ("Gold", yonet);
+				PlayerPrefs.SetInt ("Gold", PlayerPrefs.GetInt ("Gold") - 200);
 				Gold.text = PlayerPrefs.GetInt ("Gold").ToString ();
 				PlayerPrefs.SetInt ("Truck" + SuAnkiDeger, 1);
 				bg_panel_satin_alindi.transform.position = inside.position;
@@ -2007,8 +2005,7 @@ public class mainMenu1 : MonoBehaviour {
 		}
 		else if (SuAnkiDeger == 5) {
 			if (PlayerPrefs.GetInt ("Gold") - 2000 >= 0) {
-				int yonet = PlayerPrefs.GetInt ("Gold") - 2000;
-				PlayerPrefs.SetInt ("Gold", yonet);
+				PlayerPrefs.SetInt ("Gold", PlayerPrefs.GetInt ("Gold") - 2000);
 				Gold.text = PlayerPrefs.GetInt ("Gold").ToString ();
 				PlayerPrefs.SetInt ("Truck" + SuAnkiDeger, 1);
 				panel_uyari.transform.position = outSide.position;
@@ -2037,8 +2034,7 @@ public class mainMenu1 : MonoBehaviour {
 			bg_panel_satin_alindi.transform.position = inside.position;
 			panel_satin_alindi.transform.position = inside.position;
 			satin_alindi = true;
-			int yonet = PlayerPrefs.GetInt ("Gold") - 500;
-			PlayerPrefs.SetInt ("Gold", yonet);
+			PlayerPrefs.SetInt ("Gold", PlayerPrefs.GetInt ("Gold") - 500);
 			panel_satin_alindi.gameObject.SetActive (true);
 			panel_satin_alindi.transform.GetChild (0).GetChild (1).GetComponent<Text> ().text = halatsenibekliyor +" \n " +halatsenibekliyo2;
 			PlayerPrefs.SetInt ("halat_satin_alindi", 1);
