@@ -55,7 +55,7 @@ public class ParticleCollision : MonoBehaviour
 
 	private IEnumerator bekle(int i)
 	{
-		yield return new WaitForSeconds((float)i);
+		yield return new WaitForSeconds(i);
 		this.forcc = false;
 		this.nokta.transform.parent.parent.parent.GetChild(0).GetComponent<AudioReverbFilter>().enabled = false;
 		this.oncec = true;
