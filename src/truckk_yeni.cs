@@ -58,7 +58,7 @@ public class truckk_yeni : MonoBehaviour {
   public Transform benznggg;
 
   private int kontroltip;
-  private int egg;
+  private int hizKm;
 
   public AudioClip idleClip, StartClip, HighClip, GearClip, NormalClip, LowClip, StopClip;
   public bool Basla;
@@ -175,8 +175,8 @@ public class truckk_yeni : MonoBehaviour {
 
   IEnumerator HizYazirma() {
     yield return new WaitForSeconds(0.5f);
-    egg = (int)(MainMesh.GetComponent<Rigidbody>().velocity.magnitude * 3.6f);
-    te1.text = egg.ToString();
+    hizKm = (int)(MainMesh.GetComponent<Rigidbody>().velocity.magnitude * 3.6f);
+    te1.text = hizKm.ToString();
     te.text = currentGear.ToString();
     StartCoroutine(HizYazirma());
   }
