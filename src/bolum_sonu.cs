@@ -182,8 +182,7 @@ public class bolum_sonu : MonoBehaviour {
 						if (PlayerPrefs.GetInt("level")>PlayerPrefs.GetInt("lock")) {
 									
 							if (PlayerPrefs.GetInt("level") == 0) {
-								int level_takip = PlayerPrefs.GetInt("level") + 1;
-								PlayerPrefs.SetInt("level", level_takip);
+								PlayerPrefs.SetInt("level", PlayerPrefs.GetInt("level") + 1);
 							}
 					
 							if (PlayerPrefs.GetInt("level") == 1) {
@@ -316,11 +315,9 @@ public class bolum_sonu : MonoBehaviour {
 					
 							kazanilan = PlayerPrefs.GetInt("Money") + yukkazanc + PlayerPrefs.GetInt("kazanilan");
 							PlayerPrefs.SetInt("Money", kazanilan);
-							int kazanilangold = PlayerPrefs.GetInt("Gold") + PlayerPrefs.GetInt("kazan_gold");
-							PlayerPrefs.SetInt("Gold", kazanilangold);
+							PlayerPrefs.SetInt("Gold", PlayerPrefs.GetInt("Gold") + PlayerPrefs.GetInt("kazan_gold"));
 					
-							int bolumler = PlayerPrefs.GetInt("lock") + 1;
-							PlayerPrefs.SetInt("lock", bolumler);
+							PlayerPrefs.SetInt("lock", PlayerPrefs.GetInt("lock") + 1);
 					
 							finish=true;
 					
@@ -328,8 +325,7 @@ public class bolum_sonu : MonoBehaviour {
 					
 						} else {
 							if (PlayerPrefs.GetInt("level") == 0) {
-								int level_takip = PlayerPrefs.GetInt("level") + 1;
-								PlayerPrefs.SetInt("level", level_takip);
+								PlayerPrefs.SetInt("level", PlayerPrefs.GetInt("level") + 1);
 							}
 							if (PlayerPrefs.GetInt("level") == 1) {
 								PlayerPrefs.SetInt("kazanilan", 1000);
