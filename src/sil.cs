@@ -58,8 +58,7 @@ public class sil : MonoBehaviour
             RectTransformUtility.ScreenPointToLocalPointInRectangle(can.transform as RectTransform, mousPos, can.GetComponent<Canvas>().worldCamera, out yeniPos);
            
             Vector2 mesut;
-            var abd = GetComponent<RectTransform>().anchoredPosition;
-            mesut = new Vector2(abd.x, GetComponent<RectTransform>().anchoredPosition.y);
+            mesut = new Vector2(GetComponent<RectTransform>().anchoredPosition.x, GetComponent<RectTransform>().anchoredPosition.y);
             // Vector2.Angle is unsigned (0 to 180), so the quadrant test below picks the turn
             // direction.
             EmreAci1 = Vector2.Angle(Vector2.up, new Vector2(mesut.x - eskPos.x, mesut.y - eskPos.y));
