@@ -10,7 +10,7 @@ namespace ExitGames.UtilityScripts
 
 		void Start ()
 		{
-			scrollRect = (ScrollRect) GetComponentInParent<ScrollRect>();
+			scrollRect = GetComponentInParent<ScrollRect>();
 		}
 
 		void IPointerDownHandler.OnPointerDown (PointerEventData eventData)
