@@ -168,7 +168,7 @@ public class positionAndRotation :Photon.MonoBehaviour {
 	}
 	IEnumerator sayy(){
 		yield return new WaitForSeconds (3);
-		this.transform.transform.GetComponent<Rigidbody> ().isKinematic = false;
+		this.transform.GetComponent<Rigidbody> ().isKinematic = false;
 		say = 2;
 	}
 
